@@ -1,0 +1,6 @@
+namespace Talmevik.Core.Dal
+{
+    public partial class AccountingCategory
+    {
+    }
+}

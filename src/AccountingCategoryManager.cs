@@ -1,0 +1,7 @@
+namespace Talmevik.Core.Dal
+{
+    public partial class AccountingCategory
+    {
+        
+    }
+}

@@ -1,0 +1,27 @@
+namespace Talmevik.Core.Dal
+{
+    using System.Data.Objects;
+    using System.Data.EntityClient;
+    
+    /// <summary>
+    /// Entity Framework object context for the CoreUpdate model; every constructor turns on lazy
+    /// loading.
+    /// </summary>
+    public class CoreUpdate : ObjectContext
+    {
+        public CoreUpdate()
+            : base("name=CoreUpdate", "CoreUpdate")
+        {ContextOptions.LazyLoadingEnabled = true;
+        }
+
+        public CoreUpdate(string connectionString)
+            : base(connectionString, "CoreUpdate")
+        {ContextOptions.LazyLoadingEnabled = true;
+        }
+
+        public CoreUpdate(EntityConnection connection)
+            : base(connection, "CoreUpdate")
+        {ContextOptions.LazyLoadingEnabled = true;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Data.Objects;
+using System.Linq.Expressions;
+
+namespace Talmevik.Core.Dal
+{
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    public partial class Usage
+    {
+
+    }
+
+
+}
