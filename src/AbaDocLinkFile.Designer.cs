@@ -4,9 +4,9 @@ namespace Talmevik.Core.Dal
     /// No Metadata Documentation available.
     /// </summary>
     [System.Serializable()]
-    [System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="AbaDocLinkFile")]
+    [System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="AbaDocLinkFile")]
     [System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
-    public class AbaDocLinkFile : System.Data.Objects.DataClasses.EntityObject
+    public class AbaDocLinkFile : System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         private System.Guid _LinkFileGUID;
         private global::System.Nullable<System.Guid> _AbaDocGUID;
@@ -30,7 +30,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid LinkFileGUID
         {
@@ -43,7 +43,7 @@ namespace Talmevik.Core.Dal
                 if (_LinkFileGUID != value)
                 {
                     ReportPropertyChanging("LinkFileGUID");
-                    _LinkFileGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _LinkFileGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("LinkFileGUID");
                 }
             }
@@ -52,7 +52,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> AbaDocGUID
         {
@@ -63,7 +63,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 ReportPropertyChanging("AbaDocGUID");
-                _AbaDocGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _AbaDocGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("AbaDocGUID");
             }
         }
@@ -71,7 +71,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string FileName
         {
@@ -82,7 +82,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 ReportPropertyChanging("FileName");
-                _FileName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _FileName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("FileName");
             }
         }
@@ -96,16 +96,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "AbaDocAbaDocLinkFile", "AbaDoc")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "AbaDocAbaDocLinkFile", "AbaDoc")]
         public global::Talmevik.Core.Dal.AbaDoc Document
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc").Value = value;
             }
         }
         /// <summary>
@@ -113,17 +113,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<global::Talmevik.Core.Dal.AbaDoc> DocumentReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<global::Talmevik.Core.Dal.AbaDoc> DocumentReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<global::Talmevik.Core.Dal.AbaDoc>("Talmevik.Core.Model.AbaDocAbaDocLinkFile", "AbaDoc", value);
                 }
             }
         }

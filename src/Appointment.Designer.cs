@@ -5,10 +5,10 @@ namespace Talmevik.Core.Dal
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="Appointment")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="Appointment")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Appointment : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Appointment : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -50,7 +50,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int AppointmentID
         {
@@ -62,7 +62,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnAppointmentIDChanging(value);
                 this.ReportPropertyChanging("AppointmentID");
-                this._AppointmentID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._AppointmentID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("AppointmentID");
                 this.OnAppointmentIDChanged();
             }
@@ -74,7 +74,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid AppointmentGUID
         {
@@ -88,7 +88,7 @@ namespace Talmevik.Core.Dal
                 {
                     this.OnAppointmentGUIDChanging(value);
                     this.ReportPropertyChanging("AppointmentGUID");
-                    this._AppointmentGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._AppointmentGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("AppointmentGUID");
                     this.OnAppointmentGUIDChanged();
                 }
@@ -101,7 +101,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid DoctorGUID
         {
@@ -113,7 +113,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnDoctorGUIDChanging(value);
                 this.ReportPropertyChanging("DoctorGUID");
-                this._DoctorGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._DoctorGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DoctorGUID");
                 this.OnDoctorGUIDChanged();
             }
@@ -125,7 +125,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> PatientGUID
         {
@@ -137,7 +137,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnPatientGUIDChanging(value);
                 this.ReportPropertyChanging("PatientGUID");
-                this._PatientGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._PatientGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("PatientGUID");
                 this.OnPatientGUIDChanged();
             }
@@ -149,7 +149,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime StartTime
         {
@@ -161,7 +161,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnStartTimeChanging(value);
                 this.ReportPropertyChanging("StartTime");
-                this._StartTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._StartTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("StartTime");
                 this.OnStartTimeChanged();
             }
@@ -173,7 +173,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime EndTime
         {
@@ -185,7 +185,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnEndTimeChanging(value);
                 this.ReportPropertyChanging("EndTime");
-                this._EndTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._EndTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("EndTime");
                 this.OnEndTimeChanged();
             }
@@ -197,7 +197,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<int> AppTypeID
         {
@@ -209,7 +209,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnAppTypeIDChanging(value);
                 this.ReportPropertyChanging("AppTypeID");
-                this._AppTypeID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._AppTypeID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("AppTypeID");
                 this.OnAppTypeIDChanged();
             }
@@ -221,7 +221,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Note
         {
@@ -233,7 +233,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnNoteChanging(value);
                 this.ReportPropertyChanging("Note");
-                this._Note = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Note = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Note");
                 this.OnNoteChanged();
             }
@@ -245,7 +245,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte Status
         {
@@ -257,7 +257,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnStatusChanging(value);
                 this.ReportPropertyChanging("Status");
-                this._Status = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Status = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Status");
                 this.OnStatusChanged();
             }
@@ -269,7 +269,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<bool> NewPatient
         {
@@ -281,7 +281,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnNewPatientChanging(value);
                 this.ReportPropertyChanging("NewPatient");
-                this._NewPatient = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._NewPatient = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NewPatient");
                 this.OnNewPatientChanged();
             }
@@ -293,7 +293,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte NotificationStatus
         {
@@ -305,7 +305,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnNotificationStatusChanging(value);
                 this.ReportPropertyChanging("NotificationStatus");
-                this._NotificationStatus = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._NotificationStatus = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NotificationStatus");
                 this.OnNotificationStatusChanged();
             }
@@ -317,7 +317,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public byte ApptCategory
         {
@@ -329,7 +329,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnApptCategoryChanging(value);
                 this.ReportPropertyChanging("ApptCategory");
-                this._ApptCategory = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._ApptCategory = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ApptCategory");
                 this.OnApptCategoryChanged();
             }
@@ -341,7 +341,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> RecurrenceGUID
         {
@@ -353,7 +353,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnRecurrenceGUIDChanging(value);
                 this.ReportPropertyChanging("RecurrenceGUID");
-                this._RecurrenceGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._RecurrenceGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("RecurrenceGUID");
                 this.OnRecurrenceGUIDChanged();
             }
@@ -365,7 +365,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public bool IsEditting
         {
@@ -377,7 +377,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnIsEdittingChanging(value);
                 this.ReportPropertyChanging("IsEditting");
-                this._IsEditting = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._IsEditting = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("IsEditting");
                 this.OnIsEdittingChanged();
             }
@@ -389,7 +389,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Update_Originator
         {
@@ -401,7 +401,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnUpdate_OriginatorChanging(value);
                 this.ReportPropertyChanging("Update_Originator");
-                this._Update_Originator = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Update_Originator = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Update_Originator");
                 this.OnUpdate_OriginatorChanged();
             }
@@ -413,7 +413,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ReminderKeys
         {
@@ -425,7 +425,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnReminderKeysChanging(value);
                 this.ReportPropertyChanging("ReminderKeys");
-                this._ReminderKeys = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ReminderKeys = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ReminderKeys");
                 this.OnReminderKeysChanged();
             }
@@ -437,7 +437,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid BusinessGUID
         {
@@ -449,7 +449,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnBusinessGUIDChanging(value);
                 this.ReportPropertyChanging("BusinessGUID");
-                this._BusinessGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._BusinessGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BusinessGUID");
                 this.OnBusinessGUIDChanged();
             }
@@ -461,7 +461,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -473,7 +473,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnCreatedDateChanging(value);
                 this.ReportPropertyChanging("CreatedDate");
-                this._CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedDate");
                 this.OnCreatedDateChanged();
             }
@@ -485,7 +485,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> UpdatedDate
         {
@@ -497,7 +497,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnUpdatedDateChanging(value);
                 this.ReportPropertyChanging("UpdatedDate");
-                this._UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UpdatedDate");
                 this.OnUpdatedDateChanged();
             }
@@ -509,7 +509,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletedDate
         {
@@ -521,7 +521,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnDeletedDateChanging(value);
                 this.ReportPropertyChanging("DeletedDate");
-                this._DeletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._DeletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DeletedDate");
                 this.OnDeletedDateChanged();
             }
@@ -533,7 +533,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> CreatedGUID
         {
@@ -545,7 +545,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnCreatedGUIDChanging(value);
                 this.ReportPropertyChanging("CreatedGUID");
-                this._CreatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CreatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedGUID");
                 this.OnCreatedGUIDChanged();
             }
@@ -557,7 +557,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UpdatedGUID
         {
@@ -569,7 +569,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnUpdatedGUIDChanging(value);
                 this.ReportPropertyChanging("UpdatedGUID");
-                this._UpdatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._UpdatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UpdatedGUID");
                 this.OnUpdatedGUIDChanged();
             }
@@ -581,7 +581,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> DeletedGUID
         {
@@ -593,7 +593,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnDeletedGUIDChanging(value);
                 this.ReportPropertyChanging("DeletedGUID");
-                this._DeletedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._DeletedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DeletedGUID");
                 this.OnDeletedGUIDChanged();
             }
@@ -605,7 +605,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SMSReply
         {
@@ -617,7 +617,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnSMSReplyChanging(value);
                 this.ReportPropertyChanging("SMSReply");
-                this._SMSReply = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._SMSReply = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SMSReply");
                 this.OnSMSReplyChanged();
             }
@@ -629,7 +629,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> SMSGUIDReferenceTracking
         {
@@ -641,7 +641,7 @@ namespace Talmevik.Core.Dal
             {
                 this.OnSMSGUIDReferenceTrackingChanging(value);
                 this.ReportPropertyChanging("SMSGUIDReferenceTracking");
-                this._SMSGUIDReferenceTracking = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._SMSGUIDReferenceTracking = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("SMSGUIDReferenceTracking");
                 this.OnSMSGUIDReferenceTrackingChanged();
             }
@@ -660,16 +660,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "QuickPatientInfoViewAppointment", "QuickPatientInfoView")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "QuickPatientInfoViewAppointment", "QuickPatientInfoView")]
         public QuickPatientInfoView Patient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView").Value = value;
             }
         }
         /// <summary>
@@ -677,17 +677,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<QuickPatientInfoView> PatientReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<QuickPatientInfoView> PatientReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<QuickPatientInfoView>("Talmevik.Core.Model.QuickPatientInfoViewAppointment", "QuickPatientInfoView", value);
                 }
             }
         }
@@ -697,16 +697,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "StaffAppointment", "Staff")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "StaffAppointment", "Staff")]
         public Staff Doctor
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff").Value = value;
             }
         }
         /// <summary>
@@ -714,17 +714,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Staff> DoctorReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Staff> DoctorReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Staff>("Talmevik.Core.Model.StaffAppointment", "Staff", value);
                 }
             }
         }

@@ -1,7 +1,7 @@
 namespace Talmevik.Core.Dal
 {
     using System;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Runtime.Serialization;
     /// <summary>
     /// Entity Framework entity for a payment card type, keyed by CardTypeGUID. KnownType lets the

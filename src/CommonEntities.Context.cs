@@ -1,6 +1,6 @@
 using System;
-using System.Data.Objects;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.EntityClient;
 using System.Xml.Serialization;
 
 namespace Talmevik.Core.Dal

@@ -6,23 +6,16 @@ using System.Web.UI.WebControls;
 using Talmevik.Core.Dal.Controllers;
 using System;
 using System.Data;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.SqlServer;
 using System.Linq;
-using Talmevik.Common.Dal.BusinessObjects;
-using Talmevik.Common.Enumerations;
-using Talmevik.Common.Dal.ExtraObjects;
-using Talmevik.Common.Dal.Interfaces;
 using Talmevik.EFExtension;
 using Talmevik.Security;
-using CoreWcfLogon;
 using Talmevik.Common;
 using Talmevik.Common.SMSNet;
-using Talmevik.Controls.Dispensing;
-using Talmevik.Controls.Dispensing.Data;
 using Talmevik.DbLogger;
-using Talmevik.DbLogger.Objects;
 using System.Net.Mail;
 using System.Net;
 using Talmevik.Common.Utility;
@@ -301,7 +294,7 @@ namespace Talmevik.Core.Dal {
 
             strActions = strActions.Distinct().ToList();
             //sort
-            strActions.OrderBy((a) => { return a; });
+            strActions = strActions.OrderBy((a) => { return a; }).ToList();
             return new List<string>(strActions);
         }
 

@@ -1,7 +1,7 @@
 namespace Talmevik.Core.Dal
 {
-    using System.Data.Objects;
-    using System.Data.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.EntityClient;
     
     /// <summary>
     /// Entity Framework object context for the CoreUpdate model; every constructor turns on lazy

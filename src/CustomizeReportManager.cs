@@ -3,7 +3,7 @@ using System.Linq;
 using System.Collections.Generic;
 using Talmevik.EFExtension;
 using Talmevik.Core.Dal.Controllers;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 
 namespace Talmevik.Core.Dal
 {

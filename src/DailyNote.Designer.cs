@@ -8,8 +8,8 @@ namespace Talmevik.Core.Dal
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PracCoreModel", Name="DailyNote")]
-    public class DailyNote : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PracCoreModel", Name="DailyNote")]
+    public class DailyNote : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -36,7 +36,7 @@ namespace Talmevik.Core.Dal
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid NoteGUID
         {
@@ -49,14 +49,14 @@ namespace Talmevik.Core.Dal
                 if (_NoteGUID != value)
                 {
                     this.ReportPropertyChanging("NoteGUID");
-                    _NoteGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _NoteGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("NoteGUID");
                 }
             }
         }
         private global::System.Guid _NoteGUID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime NoteDate
         {
@@ -67,13 +67,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("NoteDate");
-                _NoteDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _NoteDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NoteDate");
             }
         }
         private global::System.DateTime _NoteDate;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String RtfContent
         {
@@ -84,13 +84,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("RtfContent");
-                _RtfContent = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _RtfContent = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("RtfContent");
             }
         }
         private global::System.String _RtfContent;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> ContactGUID
         {
@@ -101,13 +101,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ContactGUID");
-                _ContactGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ContactGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ContactGUID");
             }
         }
         private Nullable<global::System.Guid> _ContactGUID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid CreatedGUID
         {
@@ -118,13 +118,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("CreatedGUID");
-                _CreatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedGUID");
             }
         }
         private global::System.Guid _CreatedGUID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -135,13 +135,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedDate");
             }
         }
         private global::System.DateTime _CreatedDate;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> UpdatedGUID
         {
@@ -152,13 +152,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("UpdatedGUID");
-                _UpdatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UpdatedGUID");
             }
         }
         private Nullable<global::System.Guid> _UpdatedGUID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> UpdatedDate
         {
@@ -169,13 +169,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UpdatedDate");
             }
         }
         private Nullable<global::System.DateTime> _UpdatedDate;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> DeletedGUID
         {
@@ -186,13 +186,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("DeletedGUID");
-                _DeletedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DeletedGUID");
             }
         }
         private Nullable<global::System.Guid> _DeletedGUID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> DeletedDate
         {
@@ -203,7 +203,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("DeletedDate");
-                _DeletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DeletedDate");
             }
         }

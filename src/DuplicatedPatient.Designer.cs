@@ -9,8 +9,8 @@ namespace Talmevik.Core.Dal
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PracCoreModel", Name="DuplicatedPatient")]
-    public class DuplicatedPatient : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="PracCoreModel", Name="DuplicatedPatient")]
+    public class DuplicatedPatient : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -29,7 +29,7 @@ namespace Talmevik.Core.Dal
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SurName
         {
@@ -40,13 +40,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("SurName");
-                _SurName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SurName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SurName");
             }
         }
         private global::System.String _SurName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FirstName
         {
@@ -57,13 +57,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("FirstName");
-                _FirstName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _FirstName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FirstName");
             }
         }
         private global::System.String _FirstName;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> Dob
         {
@@ -74,13 +74,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Dob");
-                _Dob = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Dob = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Dob");
             }
         }
         private Nullable<global::System.DateTime> _Dob;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Sex
         {
@@ -91,13 +91,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Sex");
-                _Sex = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Sex = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Sex");
             }
         }
         private global::System.String _Sex;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String HomePhone
         {
@@ -108,13 +108,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("HomePhone");
-                _HomePhone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _HomePhone = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("HomePhone");
             }
         }
         private global::System.String _HomePhone;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String WorkPhone
         {
@@ -125,13 +125,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("WorkPhone");
-                _WorkPhone = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _WorkPhone = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("WorkPhone");
             }
         }
         private global::System.String _WorkPhone;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Mobile
         {
@@ -142,13 +142,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Mobile");
-                _Mobile = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Mobile = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Mobile");
             }
         }
         private global::System.String _Mobile;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.DateTime> DateArchived
         {
@@ -159,13 +159,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("DateArchived");
-                _DateArchived = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DateArchived = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DateArchived");
             }
         }
         private Nullable<global::System.DateTime> _DateArchived;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FileNum
         {
@@ -176,13 +176,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("FileNum");
-                _FileNum = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _FileNum = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FileNum");
             }
         }
         private global::System.String _FileNum;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid ContactGUID
         {
@@ -195,14 +195,14 @@ namespace Talmevik.Core.Dal
                 if (_ContactGUID != value)
                 {
                     this.ReportPropertyChanging("ContactGUID");
-                    _ContactGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _ContactGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("ContactGUID");
                 }
             }
         }
         private global::System.Guid _ContactGUID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String StreetAddress
         {
@@ -213,13 +213,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("StreetAddress");
-                _StreetAddress = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _StreetAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("StreetAddress");
             }
         }
         private global::System.String _StreetAddress;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Suburb
         {
@@ -230,13 +230,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Suburb");
-                _Suburb = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Suburb = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Suburb");
             }
         }
         private global::System.String _Suburb;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String State
         {
@@ -247,13 +247,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("State");
-                _State = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _State = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("State");
             }
         }
         private global::System.String _State;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Postcode
         {
@@ -264,13 +264,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Postcode");
-                _Postcode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Postcode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Postcode");
             }
         }
         private global::System.String _Postcode;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String SurnameFirstnameDob
         {
@@ -281,13 +281,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("SurnameFirstnameDob");
-                _SurnameFirstnameDob = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SurnameFirstnameDob = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SurnameFirstnameDob");
             }
         }
         private global::System.String _SurnameFirstnameDob;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String LinkID
         {
@@ -298,13 +298,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("LinkID");
-                _LinkID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _LinkID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("LinkID");
             }
         }
         private global::System.String _LinkID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> OldID
         {
@@ -315,13 +315,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("OldID");
-                _OldID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _OldID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OldID");
             }
         }
         private Nullable<global::System.Int32> _OldID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Int32> OrderID
         {
@@ -332,13 +332,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("OrderID");
-                _OrderID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _OrderID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OrderID");
             }
         }
         private Nullable<global::System.Int32> _OrderID;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ExternalId
         {
@@ -349,13 +349,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ExternalId");
-                _ExternalId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _ExternalId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ExternalId");
             }
         }
         private global::System.String _ExternalId;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public Nullable<global::System.Guid> PracnetContactGuid
         {
@@ -366,7 +366,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("PracnetContactGuid");
-                _PracnetContactGuid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PracnetContactGuid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("PracnetContactGuid");
             }
         }

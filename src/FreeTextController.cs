@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Talmevik.Core.Dal.Controllers;
 using System.Data;
+using System.Data.Entity;
 using System.Threading;
 
 namespace Talmevik.Core.Dal

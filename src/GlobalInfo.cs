@@ -258,7 +258,7 @@ namespace Talmevik.Core.Dal
             // id when it runs.
             var docPatientRightList = CoreCommon.Instance.CoreContext.DoctorPatientRights
                 .Where(x => x.UserGuid == UserInfo.UserID && x.PatientGuid == patientGUID);
-            (docPatientRightList as System.Data.Objects.ObjectQuery<DoctorPatientRight>).MergeOption = System.Data.Objects.MergeOption.OverwriteChanges;
+            (docPatientRightList as System.Data.Entity.Core.Objects.ObjectQuery<DoctorPatientRight>).MergeOption = System.Data.Entity.Core.Objects.MergeOption.OverwriteChanges;
 
             // Any() is what runs the query. Only a row matching both this user and this patient
             // gives true.

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Runtime.Serialization;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.ComponentModel;
 using Talmevik.LinkingMedinetAdapterContracts.DataContracts;
 using System.Xml.Serialization;

@@ -8,8 +8,8 @@ namespace Talmevik.Core.Dal
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="GUIDPracnetCoreModel", Name="MbsItem")]
-    public class MbsItem : global::System.Data.Objects.DataClasses.ComplexObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmComplexTypeAttribute(NamespaceName="GUIDPracnetCoreModel", Name="MbsItem")]
+    public class MbsItem : global::System.Data.Entity.Core.Objects.DataClasses.ComplexObject
     {
         #region Factory Method
     
@@ -42,7 +42,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid Guid
         {
@@ -53,7 +53,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Guid");
-                _Guid = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Guid = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Guid");
             }
         }
@@ -62,7 +62,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String ItemCode
         {
@@ -73,7 +73,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ItemCode");
-                _ItemCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _ItemCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("ItemCode");
             }
         }
@@ -82,7 +82,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String MBSItemCode
         {
@@ -93,7 +93,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("MBSItemCode");
-                _MBSItemCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MBSItemCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("MBSItemCode");
             }
         }
@@ -102,7 +102,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String AMAItemCode
         {
@@ -113,7 +113,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("AMAItemCode");
-                _AMAItemCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _AMAItemCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("AMAItemCode");
             }
         }
@@ -122,7 +122,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Description
         {
@@ -133,7 +133,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Description");
-                _Description = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Description = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Description");
             }
         }
@@ -142,7 +142,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal Fee
         {
@@ -153,7 +153,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Fee");
-                _Fee = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Fee = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Fee");
             }
         }
@@ -162,7 +162,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Double GSTPercentage
         {
@@ -173,7 +173,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("GSTPercentage");
-                _GSTPercentage = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _GSTPercentage = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("GSTPercentage");
             }
         }
@@ -182,7 +182,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Decimal GSTAmount
         {
@@ -193,7 +193,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("GSTAmount");
-                _GSTAmount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _GSTAmount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("GSTAmount");
             }
         }
@@ -202,7 +202,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String MBSDescription
         {
@@ -213,7 +213,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("MBSDescription");
-                _MBSDescription = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MBSDescription = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("MBSDescription");
             }
         }
@@ -222,7 +222,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int16> CategoryId
         {
@@ -233,7 +233,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("CategoryId");
-                _CategoryId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CategoryId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CategoryId");
             }
         }
@@ -242,7 +242,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String GroupId
         {
@@ -253,7 +253,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("GroupId");
-                _GroupId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _GroupId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("GroupId");
             }
         }
@@ -262,7 +262,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> SubGroupId
         {
@@ -273,7 +273,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("SubGroupId");
-                _SubGroupId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _SubGroupId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("SubGroupId");
             }
         }
@@ -282,7 +282,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean CommonUse
         {
@@ -293,7 +293,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("CommonUse");
-                _CommonUse = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CommonUse = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CommonUse");
             }
         }
@@ -302,7 +302,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FeeRateCode
         {
@@ -313,7 +313,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("FeeRateCode");
-                _FeeRateCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FeeRateCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("FeeRateCode");
             }
         }

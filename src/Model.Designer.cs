@@ -5,10 +5,10 @@ namespace Talmevik.Core.Dal
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="TMessage")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="TMessage")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class TMessage : global::System.Data.Objects.DataClasses.EntityObject, IMessage
+    public partial class TMessage : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject, IMessage
     {
         #region Factory Method
         
@@ -39,7 +39,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> MESSAGEGUID
         {
@@ -51,7 +51,7 @@ namespace Talmevik.Core.Dal
             {
                 OnMESSAGEGUIDChanging(value);
                 ReportPropertyChanging("MESSAGEGUID");
-                _MESSAGEGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MESSAGEGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MESSAGEGUID");
                 OnMESSAGEGUIDChanged();
             }
@@ -60,7 +60,7 @@ namespace Talmevik.Core.Dal
         partial void OnMESSAGEGUIDChanging(global::System.Nullable<global::System.Guid> value);
         partial void OnMESSAGEGUIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int MESSAGESTATUS
         {
@@ -72,7 +72,7 @@ namespace Talmevik.Core.Dal
             {
                 OnMESSAGESTATUSChanging(value);
                 ReportPropertyChanging("MESSAGESTATUS");
-                _MESSAGESTATUS = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MESSAGESTATUS = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MESSAGESTATUS");
                 OnMESSAGESTATUSChanged();
             }
@@ -81,7 +81,7 @@ namespace Talmevik.Core.Dal
         partial void OnMESSAGESTATUSChanging(int value);
         partial void OnMESSAGESTATUSChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public int PRIORITY
         {
@@ -93,7 +93,7 @@ namespace Talmevik.Core.Dal
             {
                 OnPRIORITYChanging(value);
                 ReportPropertyChanging("PRIORITY");
-                _PRIORITY = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PRIORITY = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PRIORITY");
                 OnPRIORITYChanged();
             }
@@ -102,7 +102,7 @@ namespace Talmevik.Core.Dal
         partial void OnPRIORITYChanging(int value);
         partial void OnPRIORITYChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid USERGUID
         {
@@ -114,7 +114,7 @@ namespace Talmevik.Core.Dal
             {
                 OnUSERGUIDChanging(value);
                 ReportPropertyChanging("USERGUID");
-                _USERGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _USERGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("USERGUID");
                 OnUSERGUIDChanged();
             }
@@ -123,7 +123,7 @@ namespace Talmevik.Core.Dal
         partial void OnUSERGUIDChanging(global::System.Guid value);
         partial void OnUSERGUIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FROMGUID
         {
@@ -135,7 +135,7 @@ namespace Talmevik.Core.Dal
             {
                 OnFROMGUIDChanging(value);
                 ReportPropertyChanging("FROMGUID");
-                _FROMGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _FROMGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("FROMGUID");
                 OnFROMGUIDChanged();
             }
@@ -144,7 +144,7 @@ namespace Talmevik.Core.Dal
         partial void OnFROMGUIDChanging(global::System.Guid value);
         partial void OnFROMGUIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime MESSAGEDATE
         {
@@ -156,7 +156,7 @@ namespace Talmevik.Core.Dal
             {
                 OnMESSAGEDATEChanging(value);
                 ReportPropertyChanging("MESSAGEDATE");
-                _MESSAGEDATE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MESSAGEDATE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("MESSAGEDATE");
                 OnMESSAGEDATEChanged();
             }
@@ -165,7 +165,7 @@ namespace Talmevik.Core.Dal
         partial void OnMESSAGEDATEChanging(global::System.DateTime value);
         partial void OnMESSAGEDATEChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string SUBJECT
         {
@@ -177,7 +177,7 @@ namespace Talmevik.Core.Dal
             {
                 OnSUBJECTChanging(value);
                 ReportPropertyChanging("SUBJECT");
-                _SUBJECT = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _SUBJECT = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("SUBJECT");
                 OnSUBJECTChanged();
             }
@@ -186,7 +186,7 @@ namespace Talmevik.Core.Dal
         partial void OnSUBJECTChanging(string value);
         partial void OnSUBJECTChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public string MESSAGE
         {
@@ -198,7 +198,7 @@ namespace Talmevik.Core.Dal
             {
                 OnMESSAGEChanging(value);
                 ReportPropertyChanging("MESSAGE");
-                _MESSAGE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _MESSAGE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("MESSAGE");
                 OnMESSAGEChanged();
             }
@@ -210,7 +210,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> CreatedDate
         {
@@ -222,7 +222,7 @@ namespace Talmevik.Core.Dal
             {
                 OnCreatedDateChanging(value);
                 ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -234,7 +234,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> UpdatedDate
         {
@@ -246,7 +246,7 @@ namespace Talmevik.Core.Dal
             {
                 OnUpdatedDateChanging(value);
                 ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UpdatedDate");
                 OnUpdatedDateChanged();
             }
@@ -258,7 +258,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletedDate
         {
@@ -270,7 +270,7 @@ namespace Talmevik.Core.Dal
             {
                 OnDeletedDateChanging(value);
                 ReportPropertyChanging("DeletedDate");
-                _DeletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedDate");
                 OnDeletedDateChanged();
             }
@@ -282,7 +282,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> PatientGUID
         {
@@ -294,7 +294,7 @@ namespace Talmevik.Core.Dal
             {
                 OnPatientGUIDChanging(value);
                 ReportPropertyChanging("PatientGUID");
-                _PatientGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PatientGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PatientGUID");
                 OnPatientGUIDChanged();
             }
@@ -306,7 +306,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> CreatedGUID
         {
@@ -318,7 +318,7 @@ namespace Talmevik.Core.Dal
             {
                 OnCreatedGUIDChanging(value);
                 ReportPropertyChanging("CreatedGUID");
-                _CreatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedGUID");
                 OnCreatedGUIDChanged();
             }
@@ -330,7 +330,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UpdatedGUID
         {
@@ -342,7 +342,7 @@ namespace Talmevik.Core.Dal
             {
                 OnUpdatedGUIDChanging(value);
                 ReportPropertyChanging("UpdatedGUID");
-                _UpdatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UpdatedGUID");
                 OnUpdatedGUIDChanged();
             }
@@ -354,7 +354,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> DeletedGUID
         {
@@ -366,7 +366,7 @@ namespace Talmevik.Core.Dal
             {
                 OnDeletedGUIDChanging(value);
                 ReportPropertyChanging("DeletedGUID");
-                _DeletedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedGUID");
                 OnDeletedGUIDChanged();
             }
@@ -375,7 +375,7 @@ namespace Talmevik.Core.Dal
         partial void OnDeletedGUIDChanging(global::System.Nullable<global::System.Guid> value);
         partial void OnDeletedGUIDChanged();
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid RECORDGUID
         {
@@ -389,7 +389,7 @@ namespace Talmevik.Core.Dal
                 {
                     OnRECORDGUIDChanging(value);
                     ReportPropertyChanging("RECORDGUID");
-                    _RECORDGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _RECORDGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("RECORDGUID");
                     OnRECORDGUIDChanged();
                 }
@@ -410,16 +410,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "PatientTMessage", "Patient")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "PatientTMessage", "Patient")]
         public Patient Patient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient").Value = value;
             }
         }
         /// <summary>
@@ -427,17 +427,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<Patient> PatientReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<Patient> PatientReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<Patient>("Talmevik.Core.Model.PatientTMessage", "Patient", value);
                 }
             }
         }
@@ -453,10 +453,10 @@ namespace Talmevik.Core.Dal
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="UserDefinedField")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="UserDefinedField")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class UserDefinedField : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class UserDefinedField : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -479,7 +479,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FieldName
         {
@@ -491,7 +491,7 @@ namespace Talmevik.Core.Dal
             {
                 OnFieldNameChanging(value);
                 ReportPropertyChanging("FieldName");
-                _FieldName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _FieldName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("FieldName");
                 OnFieldNameChanged();
             }
@@ -503,7 +503,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FieldValue
         {
@@ -515,7 +515,7 @@ namespace Talmevik.Core.Dal
             {
                 OnFieldValueChanging(value);
                 ReportPropertyChanging("FieldValue");
-                _FieldValue = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _FieldValue = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("FieldValue");
                 OnFieldValueChanged();
             }
@@ -527,7 +527,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Note
         {
@@ -539,7 +539,7 @@ namespace Talmevik.Core.Dal
             {
                 OnNoteChanging(value);
                 ReportPropertyChanging("Note");
-                _Note = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Note = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Note");
                 OnNoteChanged();
             }
@@ -551,7 +551,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletedDate
         {
@@ -563,7 +563,7 @@ namespace Talmevik.Core.Dal
             {
                 OnDeletedDateChanging(value);
                 ReportPropertyChanging("DeletedDate");
-                _DeletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedDate");
                 OnDeletedDateChanged();
             }
@@ -575,7 +575,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid FieldGUID
         {
@@ -589,7 +589,7 @@ namespace Talmevik.Core.Dal
                 {
                     OnFieldGUIDChanging(value);
                     ReportPropertyChanging("FieldGUID");
-                    _FieldGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _FieldGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("FieldGUID");
                     OnFieldGUIDChanged();
                 }
@@ -602,7 +602,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> DeletedGUID
         {
@@ -614,7 +614,7 @@ namespace Talmevik.Core.Dal
             {
                 OnDeletedGUIDChanging(value);
                 ReportPropertyChanging("DeletedGUID");
-                _DeletedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedGUID");
                 OnDeletedGUIDChanged();
             }
@@ -626,7 +626,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> ContactGUID
         {
@@ -638,7 +638,7 @@ namespace Talmevik.Core.Dal
             {
                 OnContactGUIDChanging(value);
                 ReportPropertyChanging("ContactGUID");
-                _ContactGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ContactGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ContactGUID");
                 OnContactGUIDChanged();
             }
@@ -658,16 +658,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "PatientBaseUserDefinedField", "PatientBase")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "PatientBaseUserDefinedField", "PatientBase")]
         public PatientBase Patient
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase").Value = value;
             }
         }
         /// <summary>
@@ -675,17 +675,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.ComponentModel.BrowsableAttribute(false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        public global::System.Data.Objects.DataClasses.EntityReference<PatientBase> PatientReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<PatientBase> PatientReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<PatientBase>("Talmevik.Core.Model.PatientBaseUserDefinedField", "PatientBase", value);
                 }
             }
         }
@@ -697,10 +697,10 @@ namespace Talmevik.Core.Dal
     /// <summary>
     /// No Metadata Documentation available.
     /// </summary>
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="Visit")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="Visit")]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    public partial class Visit : global::System.Data.Objects.DataClasses.EntityObject
+    public partial class Visit : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
         
@@ -727,7 +727,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ConsultStart
         {
@@ -739,7 +739,7 @@ namespace Talmevik.Core.Dal
             {
                 OnConsultStartChanging(value);
                 ReportPropertyChanging("ConsultStart");
-                _ConsultStart = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ConsultStart = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ConsultStart");
                 OnConsultStartChanged();
             }
@@ -751,7 +751,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ConsultEnd
         {
@@ -763,7 +763,7 @@ namespace Talmevik.Core.Dal
             {
                 OnConsultEndChanging(value);
                 ReportPropertyChanging("ConsultEnd");
-                _ConsultEnd = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ConsultEnd = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ConsultEnd");
                 OnConsultEndChanged();
             }
@@ -775,7 +775,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime TimeArrived
         {
@@ -787,7 +787,7 @@ namespace Talmevik.Core.Dal
             {
                 OnTimeArrivedChanging(value);
                 ReportPropertyChanging("TimeArrived");
-                _TimeArrived = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TimeArrived = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TimeArrived");
                 OnTimeArrivedChanged();
             }
@@ -799,7 +799,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> TimeLeft
         {
@@ -811,7 +811,7 @@ namespace Talmevik.Core.Dal
             {
                 OnTimeLeftChanging(value);
                 ReportPropertyChanging("TimeLeft");
-                _TimeLeft = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _TimeLeft = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("TimeLeft");
                 OnTimeLeftChanged();
             }
@@ -823,7 +823,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Note
         {
@@ -835,7 +835,7 @@ namespace Talmevik.Core.Dal
             {
                 OnNoteChanging(value);
                 ReportPropertyChanging("Note");
-                _Note = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Note = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Note");
                 OnNoteChanged();
             }
@@ -847,7 +847,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> Flag
         {
@@ -859,7 +859,7 @@ namespace Talmevik.Core.Dal
             {
                 OnFlagChanging(value);
                 ReportPropertyChanging("Flag");
-                _Flag = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Flag = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Flag");
                 OnFlagChanged();
             }
@@ -871,7 +871,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> ApptTime
         {
@@ -883,7 +883,7 @@ namespace Talmevik.Core.Dal
             {
                 OnApptTimeChanging(value);
                 ReportPropertyChanging("ApptTime");
-                _ApptTime = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ApptTime = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ApptTime");
                 OnApptTimeChanged();
             }
@@ -895,7 +895,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> OwedTotal
         {
@@ -907,7 +907,7 @@ namespace Talmevik.Core.Dal
             {
                 OnOwedTotalChanging(value);
                 ReportPropertyChanging("OwedTotal");
-                _OwedTotal = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _OwedTotal = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("OwedTotal");
                 OnOwedTotalChanged();
             }
@@ -919,7 +919,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> PrevousConsultDate
         {
@@ -931,7 +931,7 @@ namespace Talmevik.Core.Dal
             {
                 OnPrevousConsultDateChanging(value);
                 ReportPropertyChanging("PrevousConsultDate");
-                _PrevousConsultDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PrevousConsultDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PrevousConsultDate");
                 OnPrevousConsultDateChanged();
             }
@@ -943,7 +943,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Reason
         {
@@ -955,7 +955,7 @@ namespace Talmevik.Core.Dal
             {
                 OnReasonChanging(value);
                 ReportPropertyChanging("Reason");
-                _Reason = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Reason = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Reason");
                 OnReasonChanged();
             }
@@ -967,7 +967,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Warning
         {
@@ -979,7 +979,7 @@ namespace Talmevik.Core.Dal
             {
                 OnWarningChanging(value);
                 ReportPropertyChanging("Warning");
-                _Warning = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Warning = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("Warning");
                 OnWarningChanged();
             }
@@ -991,7 +991,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Decimal> Owed
         {
@@ -1003,7 +1003,7 @@ namespace Talmevik.Core.Dal
             {
                 OnOwedChanging(value);
                 ReportPropertyChanging("Owed");
-                _Owed = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Owed = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("Owed");
                 OnOwedChanged();
             }
@@ -1015,7 +1015,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String PatientType
         {
@@ -1027,7 +1027,7 @@ namespace Talmevik.Core.Dal
             {
                 OnPatientTypeChanging(value);
                 ReportPropertyChanging("PatientType");
-                _PatientType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _PatientType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 ReportPropertyChanged("PatientType");
                 OnPatientTypeChanged();
             }
@@ -1039,7 +1039,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> AppointmentGUID
         {
@@ -1051,7 +1051,7 @@ namespace Talmevik.Core.Dal
             {
                 OnAppointmentGUIDChanging(value);
                 ReportPropertyChanging("AppointmentGUID");
-                _AppointmentGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _AppointmentGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("AppointmentGUID");
                 OnAppointmentGUIDChanged();
             }
@@ -1063,7 +1063,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid PatientGUID
         {
@@ -1075,7 +1075,7 @@ namespace Talmevik.Core.Dal
             {
                 OnPatientGUIDChanging(value);
                 ReportPropertyChanging("PatientGUID");
-                _PatientGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _PatientGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("PatientGUID");
                 OnPatientGUIDChanged();
             }
@@ -1087,7 +1087,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Guid VisitGUID
         {
@@ -1101,7 +1101,7 @@ namespace Talmevik.Core.Dal
                 {
                     OnVisitGUIDChanging(value);
                     ReportPropertyChanging("VisitGUID");
-                    _VisitGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _VisitGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     ReportPropertyChanged("VisitGUID");
                     OnVisitGUIDChanged();
                 }
@@ -1114,7 +1114,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.DateTime CreatedDate
         {
@@ -1126,7 +1126,7 @@ namespace Talmevik.Core.Dal
             {
                 OnCreatedDateChanging(value);
                 ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedDate");
                 OnCreatedDateChanged();
             }
@@ -1138,7 +1138,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> UpdatedDate
         {
@@ -1150,7 +1150,7 @@ namespace Talmevik.Core.Dal
             {
                 OnUpdatedDateChanging(value);
                 ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UpdatedDate");
                 OnUpdatedDateChanged();
             }
@@ -1162,7 +1162,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.DateTime> DeletedDate
         {
@@ -1174,7 +1174,7 @@ namespace Talmevik.Core.Dal
             {
                 OnDeletedDateChanging(value);
                 ReportPropertyChanging("DeletedDate");
-                _DeletedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedDate");
                 OnDeletedDateChanged();
             }
@@ -1186,7 +1186,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> CreatedGUID
         {
@@ -1198,7 +1198,7 @@ namespace Talmevik.Core.Dal
             {
                 OnCreatedGUIDChanging(value);
                 ReportPropertyChanging("CreatedGUID");
-                _CreatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("CreatedGUID");
                 OnCreatedGUIDChanged();
             }
@@ -1210,7 +1210,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> UpdatedGUID
         {
@@ -1222,7 +1222,7 @@ namespace Talmevik.Core.Dal
             {
                 OnUpdatedGUIDChanging(value);
                 ReportPropertyChanging("UpdatedGUID");
-                _UpdatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("UpdatedGUID");
                 OnUpdatedGUIDChanged();
             }
@@ -1234,7 +1234,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> DeletedGUID
         {
@@ -1246,7 +1246,7 @@ namespace Talmevik.Core.Dal
             {
                 OnDeletedGUIDChanging(value);
                 ReportPropertyChanging("DeletedGUID");
-                _DeletedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DeletedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("DeletedGUID");
                 OnDeletedGUIDChanged();
             }
@@ -1258,7 +1258,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> ProviderGUID
         {
@@ -1270,7 +1270,7 @@ namespace Talmevik.Core.Dal
             {
                 OnProviderGUIDChanging(value);
                 ReportPropertyChanging("ProviderGUID");
-                _ProviderGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ProviderGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("ProviderGUID");
                 OnProviderGUIDChanged();
             }
@@ -1282,7 +1282,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> BusinessAddressGUID
         {
@@ -1294,7 +1294,7 @@ namespace Talmevik.Core.Dal
             {
                 OnBusinessAddressGUIDChanging(value);
                 ReportPropertyChanging("BusinessAddressGUID");
-                _BusinessAddressGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BusinessAddressGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 ReportPropertyChanged("BusinessAddressGUID");
                 OnBusinessAddressGUIDChanged();
             }

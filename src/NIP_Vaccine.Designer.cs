@@ -8,8 +8,8 @@ namespace Talmevik.Core.Dal
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GUIDPracnetCoreModel", Name="NIP_Vaccine")]
-    public class NIP_Vaccine : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="GUIDPracnetCoreModel", Name="NIP_Vaccine")]
+    public class NIP_Vaccine : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {
         #region Factory Method
     
@@ -42,7 +42,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Code
         {
@@ -53,7 +53,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Code");
-                _Code = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Code = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Code");
             }
         }
@@ -62,7 +62,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String HicCode
         {
@@ -73,7 +73,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("HicCode");
-                _HicCode = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _HicCode = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("HicCode");
             }
         }
@@ -82,7 +82,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String BrandName
         {
@@ -93,7 +93,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("BrandName");
-                _BrandName = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _BrandName = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("BrandName");
             }
         }
@@ -102,7 +102,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Byte MaxDoses
         {
@@ -113,7 +113,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("MaxDoses");
-                _MaxDoses = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _MaxDoses = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("MaxDoses");
             }
         }
@@ -122,7 +122,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean NonStandard
         {
@@ -133,7 +133,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("NonStandard");
-                _NonStandard = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _NonStandard = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("NonStandard");
             }
         }
@@ -142,7 +142,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Boolean QueenslandProvidersOnly
         {
@@ -153,7 +153,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("QueenslandProvidersOnly");
-                _QueenslandProvidersOnly = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _QueenslandProvidersOnly = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("QueenslandProvidersOnly");
             }
         }
@@ -162,7 +162,7 @@ namespace Talmevik.Core.Dal
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Int32 Id
         {
@@ -175,7 +175,7 @@ namespace Talmevik.Core.Dal
                 if (_Id != value)
                 {
                     this.ReportPropertyChanging("Id");
-                    _Id = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _Id = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("Id");
                 }
             }

@@ -2,17 +2,13 @@ namespace Talmevik.Core.Dal
 {
 using System;
 using System.Text;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using System.Linq;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Talmevik.Core.Model;
 using Talmevik.LinkingMedinetAdapterContracts.DataContracts;
 using Talmevik.Common;
-using Talmevik.Common.ClinicalTools;
-using Talmevik.Core.Model.Share;
-using Talmevik.Core.Dal.Modify;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
@@ -1268,17 +1264,17 @@ public class Patient : PatientBase, ILinkingPatient, ILinkingContact, ILinkingAu
     }
 
     /// <summary>
-    /// Reads and writes the DisableePrescribing value as it is, without any conversion.
+    /// Reads and writes the negation of DisableePrescribing.
     /// </summary>
     public bool? IsEPrescribingEnable
     {
         get
         {
-            return DisableePrescribing;
+            return !DisableePrescribing;
         }
         set
         {
-            DisableePrescribing = value;
+            DisableePrescribing = !value;
         }
     }
     public bool? IsEPrescribingMsgShown
@@ -1875,7 +1871,7 @@ public class Patient : PatientBase, ILinkingPatient, ILinkingContact, ILinkingAu
     #region func
     public WorkCoverTACClaim GetWorkCoverTACClaim()
     {
-        if (WorkCoverTACClaims.IsLoaded)
+        if (!WorkCoverTACClaims.IsLoaded)
         {
             WorkCoverTACClaims.Load();
         }
@@ -1975,7 +1971,7 @@ public class Patient : PatientBase, ILinkingPatient, ILinkingContact, ILinkingAu
         // an Added entity throws in an ObjectContext. So loading is skipped for new patients, and
         // only in-memory card details are returned. For other states the collection is loaded once
         // and then reused.
-        if (this.EntityState != System.Data.EntityState.Added && !CardDetails.IsLoaded)
+        if (this.EntityState != System.Data.Entity.EntityState.Added && !CardDetails.IsLoaded)
         {
             CardDetails.Load();
         }

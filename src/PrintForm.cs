@@ -3,9 +3,9 @@ namespace Talmevik.Core.Dal {
     
     using System;
     using System.ComponentModel;
-    using System.Data.EntityClient;
-    using System.Data.Objects;
-    using System.Data.Objects.DataClasses;
+    using System.Data.Entity.Core.EntityClient;
+    using System.Data.Entity.Core.Objects;
+    using System.Data.Entity.Core.Objects.DataClasses;
     using System.Linq;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
@@ -73,7 +73,7 @@ namespace Talmevik.Core.Dal {
                     this.ReportPropertyChanging("FormGUID");
                     // Only a real change to the key is reported, because Entity Framework rejects
                     // key edits on attached entities.
-                    _FormGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    _FormGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("FormGUID");
                 }
             }
@@ -95,7 +95,7 @@ namespace Talmevik.Core.Dal {
             {
                 this.ReportPropertyChanging("Name");
                 // Name and PaperSize forbid null, so assigning null throws.
-                _Name = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _Name = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("Name");
             }
         }
@@ -112,12 +112,12 @@ namespace Talmevik.Core.Dal {
             // default font when nothing is stored.
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_IFont);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_IFont);
             }
             set
             {
                 this.ReportPropertyChanging("IFont");
-                _IFont = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _IFont = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("IFont");
             }
         }
@@ -137,7 +137,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("System");
-                _System = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _System = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("System");
             }
         }
@@ -157,7 +157,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("PaperSize");
-                _PaperSize = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
+                _PaperSize = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, false);
                 this.ReportPropertyChanged("PaperSize");
             }
         }
@@ -177,7 +177,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("Width");
-                _Width = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Width = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Width");
             }
         }
@@ -197,7 +197,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("Height");
-                _Height = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Height = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Height");
             }
         }
@@ -217,7 +217,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("CreatedDate");
-                _CreatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedDate");
             }
         }
@@ -237,7 +237,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("CreatedGUID");
-                _CreatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _CreatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CreatedGUID");
             }
         }
@@ -257,7 +257,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("UpdatedDate");
-                _UpdatedDate = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedDate = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UpdatedDate");
             }
         }
@@ -277,7 +277,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("UpdatedGUID");
-                _UpdatedGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _UpdatedGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("UpdatedGUID");
             }
         }
@@ -292,12 +292,12 @@ namespace Talmevik.Core.Dal {
         {
             get
             {
-                return global::System.Data.Objects.DataClasses.StructuralObject.GetValidValue(_IImage);
+                return global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.GetValidValue(_IImage);
             }
             set
             {
                 this.ReportPropertyChanging("IImage");
-                _IImage = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _IImage = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("IImage");
             }
         }
@@ -317,7 +317,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("Data");
-                _Data = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Data = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Data");
             }
         }
@@ -337,7 +337,7 @@ namespace Talmevik.Core.Dal {
             set
             {
                 this.ReportPropertyChanging("Landscape");
-                _Landscape = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Landscape = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Landscape");
             }
         }

@@ -1,10 +1,11 @@
 using System;
 using System.Linq;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using System.Data;
+using System.Data.Entity;
 using Talmevik.EFExtension;
 using System.Collections.Generic;
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 using Talmevik.Core.Dal.Controllers;
 using Talmevik.Common;
 using Talmevik.Common.SMSNet;

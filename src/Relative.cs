@@ -2,8 +2,8 @@ using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using System.Data.Objects.DataClasses;
-using System.Data.EntityClient;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.Core.EntityClient;
 using System.ComponentModel.DataAnnotations;
 using Talmevik.LinkingMedinetAdapterContracts.DataContracts;
 

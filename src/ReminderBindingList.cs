@@ -1,6 +1,6 @@
 using Talmevik.EFExtension;
 using Talmevik.Core.Dal.Controllers;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Talmevik.Common;
 namespace Talmevik.Core.Dal
 {

@@ -7,7 +7,7 @@ namespace Talmevik.Core.Dal
 {
     #region Entities
     
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="Staff")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="Staff")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Runtime.Serialization.KnownTypeAttribute(typeof(Doctor))]
@@ -32,9 +32,9 @@ namespace Talmevik.Core.Dal
             Staff staff = new Staff();
             staff.ContactGUID = contactGUID;
             staff.MASameAddress = mASameAddress;
-            staff.ResidentAddress = global::System.Data.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(residentAddress, "ResidentAddress");
-            staff.MailingAddress = global::System.Data.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(mailingAddress, "MailingAddress");
-            staff.HI = global::System.Data.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(hI, "HI");
+            staff.ResidentAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(residentAddress, "ResidentAddress");
+            staff.MailingAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(mailingAddress, "MailingAddress");
+            staff.HI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(hI, "HI");
             return staff;
         }
 
@@ -42,7 +42,7 @@ namespace Talmevik.Core.Dal
 
         #region Primitive Properties
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> Available
         {
@@ -53,13 +53,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Available");
-                _Available = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _Available = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Available");
             }
         }
         private Nullable<global::System.Boolean> _Available;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> ListOrder
         {
@@ -70,13 +70,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ListOrder");
-                _ListOrder = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ListOrder = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ListOrder");
             }
         }
         private Nullable<global::System.Int32> _ListOrder;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Specialist
         {
@@ -87,13 +87,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Specialist");
-                _Specialist = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Specialist = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Specialist");
             }
         }
         private global::System.String _Specialist;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Byte> AppointmentInterval
         {
@@ -104,13 +104,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("AppointmentInterval");
-                _AppointmentInterval = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _AppointmentInterval = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("AppointmentInterval");
             }
         }
         private Nullable<global::System.Byte> _AppointmentInterval;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> VocationalReg
         {
@@ -121,13 +121,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("VocationalReg");
-                _VocationalReg = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _VocationalReg = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("VocationalReg");
             }
         }
         private Nullable<global::System.Boolean> _VocationalReg;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> OldID
         {
@@ -138,13 +138,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("OldID");
-                _OldID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _OldID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OldID");
             }
         }
         private Nullable<global::System.Int32> _OldID;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> LinkID
         {
@@ -155,13 +155,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("LinkID");
-                _LinkID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _LinkID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LinkID");
             }
         }
         private Nullable<global::System.Int32> _LinkID;
         
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String WorkType
         {
@@ -172,13 +172,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("WorkType");
-                _WorkType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _WorkType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("WorkType");
             }
         }
         private global::System.String _WorkType;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> AvaiableForAppt
         {
@@ -189,13 +189,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("AvaiableForAppt");
-                _AvaiableForAppt = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _AvaiableForAppt = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("AvaiableForAppt");
             }
         }
         private Nullable<global::System.Boolean> _AvaiableForAppt;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> DefaultLetterHeadGUID
         {
@@ -206,13 +206,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("DefaultLetterHeadGUID");
-                _DefaultLetterHeadGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DefaultLetterHeadGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DefaultLetterHeadGUID");
             }
         }
         private Nullable<global::System.Guid> _DefaultLetterHeadGUID;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> DefaultItemID
         {
@@ -223,13 +223,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("DefaultItemID");
-                _DefaultItemID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _DefaultItemID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DefaultItemID");
             }
         }
         private Nullable<global::System.Int32> _DefaultItemID;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String FavoriteItems
         {
@@ -240,13 +240,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("FavoriteItems");
-                _FavoriteItems = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _FavoriteItems = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("FavoriteItems");
             }
         }
         private global::System.String _FavoriteItems;
     
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.String Qualifications
         {
@@ -257,13 +257,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Qualifications");
-                _Qualifications = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                _Qualifications = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Qualifications");
             }
         }
         private global::System.String _Qualifications;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Int32> GroupId
         {
@@ -274,13 +274,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("GroupId");
-                _GroupId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _GroupId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("GroupId");
             }
         }
         private global::System.Nullable<global::System.Int32> _GroupId;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Guid> BankAccount
         {
@@ -291,13 +291,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("BankAccount");
-                _BankAccount = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _BankAccount = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BankAccount");
             }
         }
         private global::System.Nullable<global::System.Guid> _BankAccount;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> EnableEPrescribing
         {
@@ -308,13 +308,13 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("EnableEPrescribing");
-                _EnableEPrescribing = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _EnableEPrescribing = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("EnableEPrescribing");
             }
         }
         private global::System.Nullable<global::System.Boolean> _EnableEPrescribing = false;
 
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         public global::System.Nullable<global::System.Boolean> ClinicStaff
         {
@@ -325,7 +325,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ClinicStaff");
-                _ClinicStaff = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                _ClinicStaff = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ClinicStaff");
             }
         }
@@ -337,18 +337,18 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "StaffLocation", "Location")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::Talmevik.Core.Dal.Location> Locations
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "StaffLocation", "Location")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Talmevik.Core.Dal.Location> Locations
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Talmevik.Core.Dal.Location>("Talmevik.Core.Model.StaffLocation", "Location");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Talmevik.Core.Dal.Location>("Talmevik.Core.Model.StaffLocation", "Location");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Talmevik.Core.Dal.Location>("Talmevik.Core.Model.StaffLocation", "Location", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Talmevik.Core.Dal.Location>("Talmevik.Core.Model.StaffLocation", "Location", value);
                 }
             }
         }
@@ -356,18 +356,18 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "StaffDoctorPatientRight", "DoctorPatientRight")]
-        public global::System.Data.Objects.DataClasses.EntityCollection<global::Talmevik.Core.Dal.DoctorPatientRight> DoctorPatientRights
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "StaffDoctorPatientRight", "DoctorPatientRight")]
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityCollection<global::Talmevik.Core.Dal.DoctorPatientRight> DoctorPatientRights
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Talmevik.Core.Dal.DoctorPatientRight>("Talmevik.Core.Model.StaffDoctorPatientRight", "DoctorPatientRight");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedCollection<global::Talmevik.Core.Dal.DoctorPatientRight>("Talmevik.Core.Model.StaffDoctorPatientRight", "DoctorPatientRight");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Talmevik.Core.Dal.DoctorPatientRight>("Talmevik.Core.Model.StaffDoctorPatientRight", "DoctorPatientRight", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedCollection<global::Talmevik.Core.Dal.DoctorPatientRight>("Talmevik.Core.Model.StaffDoctorPatientRight", "DoctorPatientRight", value);
                 }
             }
         }

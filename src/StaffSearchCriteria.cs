@@ -1,5 +1,4 @@
 using System;
-using Talmevik.Common.Localization;
 
 namespace Talmevik.Core.Dal
 {

@@ -1,4 +1,4 @@
-using System.Data.Objects.DataClasses;
+using System.Data.Entity.Core.Objects.DataClasses;
 namespace Talmevik.Core.Dal
 {
     public partial class ViewProvider : EntityObject

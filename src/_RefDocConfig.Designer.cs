@@ -11,8 +11,8 @@ namespace Talmevik.Core.Dal
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="RefDocConfig")]
-    public partial class RefDocConfig : global::System.Data.Objects.DataClasses.EntityObject
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="RefDocConfig")]
+    public partial class RefDocConfig : global::System.Data.Entity.Core.Objects.DataClasses.EntityObject
     {        
         #region Factory Method
     
@@ -36,7 +36,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Guid CONFIGGUID
         {
             get
@@ -46,7 +46,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("CONFIGGUID");
-                this._CONFIGGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._CONFIGGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("CONFIGGUID");
             }
         }
@@ -56,7 +56,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         public global::System.Guid REFDOCGUID
         {
             get
@@ -68,7 +68,7 @@ namespace Talmevik.Core.Dal
                 if (_REFDOCGUID != value)
                 {
                     this.ReportPropertyChanging("REFDOCGUID");
-                    this._REFDOCGUID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                    this._REFDOCGUID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                     this.ReportPropertyChanged("REFDOCGUID");
                 }
             }
@@ -79,7 +79,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<bool> LAB_ORDERING
         {
             get
@@ -89,7 +89,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("LAB_ORDERING");
-                this._LAB_ORDERING = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LAB_ORDERING = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LAB_ORDERING");
             }
         }
@@ -99,7 +99,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<bool> DI_ORDERING
         {
             get
@@ -109,7 +109,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("DI_ORDERING");
-                this._DI_ORDERING = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._DI_ORDERING = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("DI_ORDERING");
             }
         }
@@ -119,7 +119,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> LAB_REQUEST_FORM
         {
             get
@@ -129,7 +129,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("LAB_REQUEST_FORM");
-                this._LAB_REQUEST_FORM = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LAB_REQUEST_FORM = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LAB_REQUEST_FORM");
             }
         }
@@ -139,7 +139,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> PRINT_REQUEST_FORM
         {
             get
@@ -149,7 +149,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("PRINT_REQUEST_FORM");
-                this._PRINT_REQUEST_FORM = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._PRINT_REQUEST_FORM = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("PRINT_REQUEST_FORM");
             }
         }
@@ -159,7 +159,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<bool> PROMPT_CODE
         {
             get
@@ -169,7 +169,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("PROMPT_CODE");
-                this._PROMPT_CODE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._PROMPT_CODE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("PROMPT_CODE");
             }
         }
@@ -179,7 +179,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> BARCODE_TYPE
         {
             get
@@ -189,7 +189,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("BARCODE_TYPE");
-                this._BARCODE_TYPE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._BARCODE_TYPE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("BARCODE_TYPE");
             }
         }
@@ -199,7 +199,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<bool> ENABLE_DETAIL_SCREEN
         {
             get
@@ -209,7 +209,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ENABLE_DETAIL_SCREEN");
-                this._ENABLE_DETAIL_SCREEN = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._ENABLE_DETAIL_SCREEN = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("ENABLE_DETAIL_SCREEN");
             }
         }
@@ -219,7 +219,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String MSH_TYPE
         {
             get
@@ -229,7 +229,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("MSH_TYPE");
-                this._MSH_TYPE = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._MSH_TYPE = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("MSH_TYPE");
             }
         }
@@ -239,7 +239,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String VERSION_ID
         {
             get
@@ -249,7 +249,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("VERSION_ID");
-                this._VERSION_ID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._VERSION_ID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("VERSION_ID");
             }
         }
@@ -259,7 +259,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String RECEIVING_APP
         {
             get
@@ -269,7 +269,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("RECEIVING_APP");
-                this._RECEIVING_APP = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._RECEIVING_APP = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("RECEIVING_APP");
             }
         }
@@ -279,7 +279,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String RECEIVING_FAC
         {
             get
@@ -289,7 +289,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("RECEIVING_FAC");
-                this._RECEIVING_FAC = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._RECEIVING_FAC = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("RECEIVING_FAC");
             }
         }
@@ -299,7 +299,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String SENDING_APP
         {
             get
@@ -309,7 +309,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("SENDING_APP");
-                this._SENDING_APP = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._SENDING_APP = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SENDING_APP");
             }
         }
@@ -319,7 +319,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String SENDING_FAC
         {
             get
@@ -329,7 +329,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("SENDING_FAC");
-                this._SENDING_FAC = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._SENDING_FAC = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("SENDING_FAC");
             }
         }
@@ -339,7 +339,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> FAVOURITES_SETUP
         {
             get
@@ -349,7 +349,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("FAVOURITES_SETUP");
-                this._FAVOURITES_SETUP = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._FAVOURITES_SETUP = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("FAVOURITES_SETUP");
             }
         }
@@ -365,16 +365,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "RefDoctorRefDocConfig", "RefDoctor")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "RefDoctorRefDocConfig", "RefDoctor")]
         public RefDoctor RefDoctor
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor").Value = value;
             }
         }
         /// <summary>
@@ -382,17 +382,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<RefDoctor> RefDoctorReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<RefDoctor> RefDoctorReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RefDoctor>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDoctor", value);
                 }
             }
         }
@@ -406,7 +406,7 @@ namespace Talmevik.Core.Dal
     /// </summary>
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     [global::System.Serializable()]
-    [global::System.Data.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="RefDoctor")]
+    [global::System.Data.Entity.Core.Objects.DataClasses.EdmEntityTypeAttribute(NamespaceName="Talmevik.Core.Model", Name="RefDoctor")]
     public partial class RefDoctor : Contact, global::Talmevik.LinkingMedinetAdapterContracts.DataContracts.ILinkingReferralDoctor
     {
         #region Factory Method
@@ -426,9 +426,9 @@ namespace Talmevik.Core.Dal
             RefDoctor refDoctor = new RefDoctor();
             refDoctor.ContactGUID = contactGUID;
             refDoctor.MASameAddress = mASameAddress;
-            refDoctor.ResidentAddress = global::System.Data.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(residentAddress, "ResidentAddress");
-            refDoctor.MailingAddress = global::System.Data.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(mailingAddress, "MailingAddress");
-            refDoctor.HI = global::System.Data.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(hI, "HI");
+            refDoctor.ResidentAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(residentAddress, "ResidentAddress");
+            refDoctor.MailingAddress = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(mailingAddress, "MailingAddress");
+            refDoctor.HI = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.VerifyComplexObjectIsNotNull(hI, "HI");
             refDoctor.StdForm = stdForm;
             refDoctor.Type = type;
             return refDoctor;
@@ -441,7 +441,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ProviderNum
         {
             get
@@ -451,7 +451,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ProviderNum");
-                this._ProviderNum = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ProviderNum = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ProviderNum");
             }
         }
@@ -461,7 +461,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String Specialist
         {
             get
@@ -471,7 +471,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Specialist");
-                this._Specialist = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._Specialist = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("Specialist");
             }
         }
@@ -481,7 +481,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> OldID
         {
             get
@@ -491,7 +491,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("OldID");
-                this._OldID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._OldID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("OldID");
             }
         }
@@ -501,7 +501,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> LinkID
         {
             get
@@ -511,7 +511,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("LinkID");
-                this._LinkID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._LinkID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("LinkID");
             }
         }
@@ -521,7 +521,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean StdForm
         {
             get
@@ -531,7 +531,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("StdForm");
-                this._StdForm = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._StdForm = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("StdForm");
             }
         }
@@ -541,7 +541,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Byte Type
         {
             get
@@ -551,7 +551,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("Type");
-                this._Type = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._Type = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("Type");
             }
         }
@@ -561,7 +561,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         public global::System.Boolean PrintToPatho
         {
             get
@@ -571,7 +571,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("PrintToPatho");
-                this._PrintToPatho = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._PrintToPatho = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("PrintToPatho");
             }
         }
@@ -581,7 +581,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String eClinicID
         {
             get
@@ -591,7 +591,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("eClinicID");
-                this._eClinicID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._eClinicID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("eClinicID");
             }
         }
@@ -601,7 +601,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String OrgDetail
         {
             get
@@ -611,7 +611,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("OrgDetail");
-                this._OrgDetail = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._OrgDetail = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("OrgDetail");
             }
         }
@@ -621,7 +621,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<int> GroupId
         {
             get
@@ -631,7 +631,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("GroupId");
-                this._GroupId = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._GroupId = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("GroupId");
             }
         }
@@ -641,7 +641,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.Nullable<bool> AcceptReportNet
         {
             get
@@ -651,7 +651,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("AcceptReportNet");
-                this._AcceptReportNet = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value);
+                this._AcceptReportNet = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value);
                 this.ReportPropertyChanged("AcceptReportNet");
             }
         }
@@ -661,7 +661,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ReferralNetID
         {
             get
@@ -671,7 +671,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ReferralNetID");
-                this._ReferralNetID = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ReferralNetID = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ReferralNetID");
             }
         }
@@ -681,7 +681,7 @@ namespace Talmevik.Core.Dal
         /// No Metadata Documentation available.
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         public global::System.String ServiceType
         {
             get
@@ -691,7 +691,7 @@ namespace Talmevik.Core.Dal
             set
             {
                 this.ReportPropertyChanging("ServiceType");
-                this._ServiceType = global::System.Data.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
+                this._ServiceType = global::System.Data.Entity.Core.Objects.DataClasses.StructuralObject.SetValidValue(value, true);
                 this.ReportPropertyChanged("ServiceType");
             }
         }
@@ -707,16 +707,16 @@ namespace Talmevik.Core.Dal
         [global::System.Xml.Serialization.XmlIgnore()]
         [global::System.Xml.Serialization.SoapIgnore()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [global::System.Data.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "RefDoctorRefDocConfig", "RefDocConfig")]
+        [global::System.Data.Entity.Core.Objects.DataClasses.EdmRelationshipNavigationPropertyAttribute("Talmevik.Core.Model", "RefDoctorRefDocConfig", "RefDocConfig")]
         public RefDocConfig RefDocConfig
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig").Value;
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig").Value;
             }
             set
             {
-                ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig").Value = value;
+                ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig").Value = value;
             }
         }
         /// <summary>
@@ -724,17 +724,17 @@ namespace Talmevik.Core.Dal
         /// </summary>
         [global::System.Runtime.Serialization.DataMemberAttribute()]
         [global::System.ComponentModel.Browsable(false)]
-        public global::System.Data.Objects.DataClasses.EntityReference<RefDocConfig> RefDocConfigReference
+        public global::System.Data.Entity.Core.Objects.DataClasses.EntityReference<RefDocConfig> RefDocConfigReference
         {
             get
             {
-                return ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig");
+                return ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig");
             }
             set
             {
                 if ((value != null))
                 {
-                    ((global::System.Data.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig", value);
+                    ((global::System.Data.Entity.Core.Objects.DataClasses.IEntityWithRelationships)this).RelationshipManager.InitializeRelatedReference<RefDocConfig>("Talmevik.Core.Model.RefDoctorRefDocConfig", "RefDocConfig", value);
                 }
             }
         }

@@ -2,17 +2,12 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using System.Data.Entity;
-using System.Data.EntityClient;
-using System.Data.Objects;
+using System.Data.Entity.Core.EntityClient;
+using System.Data.Entity.Core.Objects;
 using System.Data;
 using log4net;
 using Talmevik.Common;
-using HealthLinkAccessor;
 using Talmevik.EFExtension;
-using Netha.HI.Adapter.HICBCCheck;
-using SMSNet;
-using Locum.Data.Core;
-using Locum.Data.Core.Models;
 
 namespace Talmevik.Core.Dal.Controllers
 {

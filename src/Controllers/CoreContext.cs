@@ -1,5 +1,4 @@
 using System;
-using Locum.Data.Core;
 using Talmevik.Common;
 
 namespace Talmevik.Core.Dal.Controllers

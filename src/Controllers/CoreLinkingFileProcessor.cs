@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Talmevik.Core.Dal.DataController;
-using Talmevik.ExternalFileProcess.CommonFileConvertHelper;
 
 namespace Talmevik.Core.Dal.Controllers
 {

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.Objects;
+using System.Data.Entity;
+using System.Data.Entity.Core.Objects;
 using System.Linq;
 using Talmevik.EFExtension;
 
@@ -348,11 +349,8 @@ namespace Talmevik.Core.Dal.Controllers
 
                     if (!isPreview)
                     {                        
-                        // The save goes to GlobalInfo.CurrentDoctor through CoreCommon, not to the
-                        // doc loaded in this context, so it lands on the right record only when
-                        // that is the same doctor.
-                        GlobalInfo.CurrentDoctor.SAWCNo = sAWCNo;
-                        CoreCommon.Instance.SaveChanges();
+                        doc.SAWCNo = sAWCNo;
+                        context.SaveChanges();
                     }
                 }
             }

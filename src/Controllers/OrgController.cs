@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Linq.Expressions;
-using Talmevik.Core.Dal.DataController;
 using Talmevik.EFExtension;
 
 namespace Talmevik.Core.Dal.Controllers

@@ -1,13 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Entity;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Data.Objects;
+using System.Data.Entity.Core.Objects;
 using Talmevik.Common;
-using Talmevik.Common.Resource;
-using Talmevik.Core.Dal.DataController;
-using Talmevik.Core.Dal.Interfaces;
 using Talmevik.EFExtension;
 
 namespace Talmevik.Core.Dal.Controllers
@@ -206,7 +204,7 @@ namespace Talmevik.Core.Dal.Controllers
         {
             
             // Reloads the relatives from the database and overwrites any unsaved edits to them.
-            patient.Relatives.Load(System.Data.Objects.MergeOption.OverwriteChanges);
+            patient.Relatives.Load(System.Data.Entity.Core.Objects.MergeOption.OverwriteChanges);
 
             List<Patient> result = new List<Patient>();
             

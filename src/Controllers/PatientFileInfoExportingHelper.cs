@@ -6,7 +6,6 @@ using System.Text;
 using System.Threading;
 using Talmevik.Core.Dal;
 using Talmevik.ClinicalLinkHelper;
-using Talmevik.Core.Dal.LinkingMedinet;
 
 namespace Talmevik.Core.Dal.Controllers
 {

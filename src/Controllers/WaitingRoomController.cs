@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
-using System.Data.Objects;
-using System.Data.Objects.DataClasses;
-using System.Data.Objects.SqlClient;
+using System.Data.Entity.Core.Objects;
+using System.Data.Entity.Core.Objects.DataClasses;
+using System.Data.Entity.SqlServer;
 
 namespace Talmevik.Core.Dal.Controllers
 {
@@ -137,10 +137,6 @@ namespace Talmevik.Core.Dal.Controllers
         }
 
 
-        /// <summary>
-        /// The change notice is raised as "PatientName", so a binding on "PatientSurName" does not
-        /// see this change.
-        /// </summary>
         public string PatientSurName
         {
             get { return _patientSurName; }
@@ -149,7 +145,7 @@ namespace Talmevik.Core.Dal.Controllers
                 if (_patientSurName != value)
                 {
                     _patientSurName = value;
-                    Notify("PatientName");
+                    Notify("PatientSurName");
                 }
             }
         }
@@ -444,7 +440,7 @@ namespace Talmevik.Core.Dal.Controllers
             using (CommonContext context1 = new CommonContext())
             {
                 context1.AttachTo("WaitRoomBusiViewCores", vs);
-                context1.Refresh(System.Data.Objects.RefreshMode.StoreWins, vs);
+                context1.Refresh(System.Data.Entity.Core.Objects.RefreshMode.StoreWins, vs);
             }
         }
 
