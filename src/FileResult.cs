@@ -54,6 +54,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _SurName;
+        partial void OnSurNameChanging(string value);
+        partial void OnSurNameChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -73,6 +75,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _FirstName;
+        partial void OnFirstNameChanging(string value);
+        partial void OnFirstNameChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -92,6 +96,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _DoctorName;
+        partial void OnDoctorNameChanging(string value);
+        partial void OnDoctorNameChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -111,6 +117,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _RefDoctorName;
+        partial void OnRefDoctorNameChanging(string value);
+        partial void OnRefDoctorNameChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -130,6 +138,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _DocTitle;
+        partial void OnDocTitleChanging(string value);
+        partial void OnDocTitleChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -149,6 +159,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _DocType;
+        partial void OnDocTypeChanging(string value);
+        partial void OnDocTypeChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -168,6 +180,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _DocSettings;
+        partial void OnDocSettingsChanging(string value);
+        partial void OnDocSettingsChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -187,6 +201,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _DocDate;
+        partial void OnDocDateChanging(Nullable<global::System.DateTime> value);
+        partial void OnDocDateChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -206,6 +222,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _DateEntered;
+        partial void OnDateEnteredChanging(Nullable<global::System.DateTime> value);
+        partial void OnDateEnteredChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -225,6 +243,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _DocDesc;
+        partial void OnDocDescChanging(string value);
+        partial void OnDocDescChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -244,6 +264,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.Guid> _PatientGUID;
+        partial void OnPatientGUIDChanging(Nullable<global::System.Guid> value);
+        partial void OnPatientGUIDChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -263,6 +285,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.Guid> _DoctorGUID;
+        partial void OnDoctorGUIDChanging(Nullable<global::System.Guid> value);
+        partial void OnDoctorGUIDChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -282,6 +306,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.Guid> _RefDoctorGUID;
+        partial void OnRefDoctorGUIDChanging(Nullable<global::System.Guid> value);
+        partial void OnRefDoctorGUIDChanged();
     
         /// <summary>
         /// This is the only property declared non-nullable, and the factory method requires it.
@@ -305,6 +331,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private global::System.Guid _FILESGUID;
+        partial void OnFILESGUIDChanging(global::System.Guid value);
+        partial void OnFILESGUIDChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -324,6 +352,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _Tags;
+        partial void OnTagsChanging(string value);
+        partial void OnTagsChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -343,6 +373,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _FileName;
+        partial void OnFileNameChanging(string value);
+        partial void OnFileNameChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -362,6 +394,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _FileNum;
+        partial void OnFileNumChanging(string value);
+        partial void OnFileNumChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -381,6 +415,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _Dob;
+        partial void OnDobChanging(Nullable<global::System.DateTime> value);
+        partial void OnDobChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -400,6 +436,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _DateArchived;
+        partial void OnDateArchivedChanging(Nullable<global::System.DateTime> value);
+        partial void OnDateArchivedChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -419,6 +457,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _CopyToName;
+        partial void OnCopyToNameChanging(string value);
+        partial void OnCopyToNameChanged();
 
         #endregion
 

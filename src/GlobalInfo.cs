@@ -6,7 +6,6 @@ using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
 using Talmevik.ClinicalLinkHelper;
-using Talmevik.Core.Dal.Helper;
 using Talmevik.LinkingMedinetAdapterService;
 using Talmevik.Security.Data.DAL;
 using Talmevik.Security.Principal;
@@ -478,7 +477,7 @@ namespace Talmevik.Core.Dal
                 _hiHelper = new HIHelper(provderIdTemp, prescriberNumTemp, "", true);
                 // The HI data layer's connection string is assigned only when the helper is first
                 // created.
-                HIDal.Instance.Constr = Helper.EFCoreConnectionHelper.Instance.ProviderConnectionString;
+                HIDal.Instance.Constr = EFCoreConnectionHelper.Instance.ProviderConnectionString;
             }
 
             return _hiHelper;

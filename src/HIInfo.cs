@@ -29,6 +29,7 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _IHINumber;
+        partial void OnIHINumberChanging(string value);
 
         /// <summary>
         /// Setting a non-empty number marks the record as not validated. Clearing it also clears
@@ -69,6 +70,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _IHINumberStatus;
+        partial void OnIHINumberStatusChanging(string value);
+        partial void OnIHINumberStatusChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -88,6 +91,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _IHIRecordStatus;
+        partial void OnIHIRecordStatusChanging(string value);
+        partial void OnIHIRecordStatusChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -107,6 +112,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _ProviderTypeCode;
+        partial void OnProviderTypeCodeChanging(string value);
+        partial void OnProviderTypeCodeChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -126,6 +133,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _AssignedDate;
+        partial void OnAssignedDateChanging(Nullable<global::System.DateTime> value);
+        partial void OnAssignedDateChanged();
 
         #endregion
 

@@ -33,6 +33,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _HealthFundNum;
+        partial void OnHealthFundNumChanging(string value);
+        partial void OnHealthFundNumChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -52,6 +54,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _HealthFundRef;
+        partial void OnHealthFundRefChanging(string value);
+        partial void OnHealthFundRefChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -71,6 +75,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _HealthFundLevel;
+        partial void OnHealthFundLevelChanging(string value);
+        partial void OnHealthFundLevelChanged();
     
         /// <summary>
         /// The join date is stored as given. This class does not check it against the current date.
@@ -93,6 +99,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _HealthFundJoinDate;
+        partial void OnHealthFundJoinDateChanging(Nullable<global::System.DateTime> value);
+        partial void OnHealthFundJoinDateChanged();
     
         /// <summary>
         /// FundBrandId is a separate string from HealthFundName; the two are set independently and
@@ -116,6 +124,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _FundBrandId;
+        partial void OnFundBrandIdChanging(string value);
+        partial void OnFundBrandIdChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -135,6 +145,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _HealthFundName;
+        partial void OnHealthFundNameChanging(string value);
+        partial void OnHealthFundNameChanged();
 
         #endregion
     }

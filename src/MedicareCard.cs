@@ -30,6 +30,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _Code;
+        partial void OnCodeChanging(string value);
+        partial void OnCodeChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -49,6 +51,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<short> _Order;
+        partial void OnOrderChanging(Nullable<short> value);
+        partial void OnOrderChanged();
 
         [EdmScalarPropertyAttribute(EntityKeyProperty = false, IsNullable = true)]
         [DataMemberAttribute()]
@@ -68,6 +72,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _Expire;
+        partial void OnExpireChanging(Nullable<global::System.DateTime> value);
+        partial void OnExpireChanged();
 
         #endregion
 

@@ -33,6 +33,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _Gender;
+        partial void OnGenderChanging(string value);
+        partial void OnGenderChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -52,6 +54,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _DOB;
+        partial void OnDOBChanging(Nullable<global::System.DateTime> value);
+        partial void OnDOBChanged();
     
         /// <summary>
         /// DateDeceased is stored as given and is not checked against DOB or the current date here.
@@ -74,6 +78,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _DateDeceased;
+        partial void OnDateDeceasedChanging(Nullable<global::System.DateTime> value);
+        partial void OnDateDeceasedChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -93,6 +99,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _PensionCode;
+        partial void OnPensionCodeChanging(string value);
+        partial void OnPensionCodeChanged();
     
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
@@ -112,6 +120,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private string _PensionColour;
+        partial void OnPensionColourChanging(string value);
+        partial void OnPensionColourChanged();
     
         /// <summary>
         /// PensionExpire has no derived expiry flag in this class, unlike the card types; callers
@@ -135,6 +145,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _PensionExpire;
+        partial void OnPensionExpireChanging(Nullable<global::System.DateTime> value);
+        partial void OnPensionExpireChanged();
     
         /// <summary>
         /// This is a separate field from FileResult.DateArchived; setting one does not affect the
@@ -158,6 +170,8 @@ namespace Talmevik.Core.Dal
             }
         }
         private Nullable<global::System.DateTime> _DateArchived;
+        partial void OnDateArchivedChanging(Nullable<global::System.DateTime> value);
+        partial void OnDateArchivedChanged();
     
         /// <summary>
         /// PatientAge is stored separately from DOB and is not recalculated when DOB changes, so
@@ -181,6 +195,8 @@ namespace Talmevik.Core.Dal
             }
         }
 	    private Nullable<global::System.Int32> _PatientAge;
+	    partial void OnPatientAgeChanging(Nullable<global::System.Int32> value);
+	    partial void OnPatientAgeChanged();
 
         #endregion
     }

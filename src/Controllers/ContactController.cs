@@ -266,7 +266,7 @@ namespace Talmevik.Core.Dal.Controllers
                     }
                     else if (pat != null)
                     {
-                        CoreLinkingAdapter.UpdateLinkingPracnetPatient(pat, null, null, null, isEntityInserted);
+                        CoreLinkingAdapter.UpdateLinkingPracnetPatient(pat, null, null, null, isEntityInserted, null);
                     }
                     else if (docEx != null || staffEx != null)
                     {

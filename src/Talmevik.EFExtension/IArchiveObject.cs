@@ -1,0 +1,6 @@
+namespace Talmevik.EFExtension
+{
+    public interface IArchiveObject
+    {
+    }
+}
