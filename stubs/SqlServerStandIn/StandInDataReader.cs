@@ -12,6 +12,7 @@ namespace SqlServerStandIn
         readonly DbDataReader _reader;
         readonly StandInCommandInterceptor.Expected _expected;
         Type[] _types;
+        int _rows;
 
         public StandInDataReader(DbDataReader reader, StandInCommandInterceptor.Expected expected)
         {
@@ -71,14 +72,22 @@ namespace SqlServerStandIn
         public override int FieldCount { get { return _reader.FieldCount; } }
         public override bool HasRows { get { return _reader.HasRows; } }
         public override bool IsClosed { get { return _reader.IsClosed; } }
-        public override int RecordsAffected { get { return _reader.RecordsAffected; } }
+        // A PostgreSQL function reports its changes as rows, not as records affected.
+        public override int RecordsAffected { get { return _reader.RecordsAffected < 0 ? _rows : _reader.RecordsAffected; } }
         public override int Depth { get { return _reader.Depth; } }
-        public override bool Read() { return _reader.Read(); }
+        public override bool Read()
+        {
+            if (!_reader.Read())
+                return false;
+            _rows++;
+            return true;
+        }
         public override void Close() { _reader.Close(); }
         public override IEnumerator GetEnumerator() { return new DbEnumerator(this); }
 
         public override bool NextResult()
         {
+            while (Read()) { }
             _types = null;
             return _reader.NextResult();
         }
