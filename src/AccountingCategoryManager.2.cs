@@ -1,6 +1,0 @@
-namespace Talmevik.Core.Dal
-{
-    public partial class AccountingCategory
-    {
-    }
-}
