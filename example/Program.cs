@@ -1,7 +1,5 @@
 using System;
 using System.Data.Entity;
-using System.IO;
-using System.Linq;
 using System.Threading;
 using SqlServerStandIn;
 using Talmevik.Core.Dal;
@@ -55,18 +53,11 @@ namespace Example
         // The schema of every model from its SSDL, then the stand-in's procedures and views.
         static void CreateSchema(string connectionString)
         {
-            string script;
             using (var core = new CoreContext())
             using (var common = new CommonContext())
             using (var views = new CoreViewContext())
             using (var medicare = MedicareEntitiesHelper.GetContext())
-                script = core.CreateDatabaseScript() + common.CreateDatabaseScript() + views.CreateDatabaseScript()
-                    + medicare.CreateDatabaseScript() + ContextManager.Instance.Context.CreateDatabaseScript();
-            StandInProviderServices.Execute(connectionString, script);
-            var standIn = typeof(StandInConfiguration).Assembly;
-            foreach (var name in standIn.GetManifestResourceNames().Where(n => n.EndsWith(".sql")).OrderBy(n => n))
-                using (var reader = new StreamReader(standIn.GetManifestResourceStream(name)))
-                    StandInProviderServices.Execute(connectionString, reader.ReadToEnd());
+                StandInProviderServices.CreateSchema(connectionString, core, common, views, medicare, ContextManager.Instance.Context);
         }
     }
 }

@@ -7,7 +7,9 @@ using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
 using System.Data.Entity.Core.Metadata.Edm;
+using System.Data.Entity.Core.Objects;
 using System.Data.Entity.SqlServer;
+using System.IO;
 using System.Linq;
 using System.Text;
 using Npgsql;
@@ -146,6 +148,18 @@ namespace SqlServerStandIn
                 connection.ReloadTypes();
             }
             NpgsqlConnection.ClearAllPools();
+        }
+
+        /// <summary>
+        /// The schema of each model from its SSDL, then the stand-in's procedures and views.
+        /// </summary>
+        public static void CreateSchema(string connectionString, params ObjectContext[] contexts)
+        {
+            Execute(connectionString, string.Concat(contexts.Select(c => c.CreateDatabaseScript())));
+            var standIn = typeof(StandInProviderServices).Assembly;
+            foreach (var name in standIn.GetManifestResourceNames().Where(n => n.EndsWith(".sql")).OrderBy(n => n))
+                using (var reader = new StreamReader(standIn.GetManifestResourceStream(name)))
+                    Execute(connectionString, reader.ReadToEnd());
         }
     }
 }

@@ -1,6 +1,4 @@
 using System;
-using System.IO;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Data.Entity;
@@ -43,18 +41,11 @@ namespace Talmevik.Core.Dal.Tests
             ConnectionString = builder.ConnectionString;
             EFCoreConnectionHelper.Instance.ProviderConnectionString = ConnectionString;
 
-            string script;
             using (var core = new CoreContext())
             using (var common = new CommonContext())
             using (var views = new CoreViewContext())
             using (var medicare = MedicareEntitiesHelper.GetContext())
-                script = core.CreateDatabaseScript() + common.CreateDatabaseScript() + views.CreateDatabaseScript()
-                    + medicare.CreateDatabaseScript() + ContextManager.Instance.Context.CreateDatabaseScript();
-            StandInProviderServices.Execute(ConnectionString, script);
-            var standIn = typeof(StandInConfiguration).Assembly;
-            foreach (var name in standIn.GetManifestResourceNames().Where(n => n.EndsWith(".sql")).OrderBy(n => n))
-                using (var reader = new StreamReader(standIn.GetManifestResourceStream(name)))
-                    StandInProviderServices.Execute(ConnectionString, reader.ReadToEnd());
+                StandInProviderServices.CreateSchema(ConnectionString, core, common, views, medicare, ContextManager.Instance.Context);
 
             User = new User { UserGUID = Guid.NewGuid(), UserName = "tester", Rights = string.Empty, Roles = string.Empty };
             ContextManager.Instance.Context.SecurityUserViews.AddObject(User);
