@@ -474,14 +474,13 @@ namespace Talmevik.Core.Dal
             int app1End = End.ToMinuteInDay();
 
             // Adds 1440 minutes per day crossed so an end at midnight or on the next day stays
-            // after the start. Only the day-of-month is compared, so a range across a month
-            // boundary gets no such offset.
-            app1End += (End.Day - Start.Day) * 24 * 60; // for ignore the day border
+            // after the start.
+            app1End += (End.Date - Start.Date).Days * 24 * 60; // for ignore the day border
 
             int app2start = slot.Start.ToMinuteInDay();
             int app2End = slot.End.ToMinuteInDay();
 
-            app2End += (slot.End.Day - slot.Start.Day) * 24 * 60; // for ignore the day border
+            app2End += (slot.End.Date - slot.Start.Date).Days * 24 * 60; // for ignore the day border
 
             return app1start <= app2start && app1End >= app2End;
 
@@ -492,20 +491,18 @@ namespace Talmevik.Core.Dal
             int app1start = Start.ToMinuteInDay();
             int app1End = End.ToMinuteInDay();
 
-            app1End += (End.Day - Start.Day) * 24 * 60; // for ignore the day border
+            app1End += (End.Date - Start.Date).Days * 24 * 60; // for ignore the day border
 
             int app2start = slot.Start.ToMinuteInDay();
             int app2End = slot.End.ToMinuteInDay();
 
-            app2End += (slot.End.Day - slot.Start.Day) * 24 * 60; // for ignore the day border
+            app2End += (slot.End.Date - slot.Start.Date).Days * 24 * 60; // for ignore the day border
 
 
-            // Two slots count as overlapping unless one lies wholly earlier or wholly later at
-            // both ends. Equal ends or starts fall through to true, so slots that only touch also
-            // count as intersecting.
-            return !((app1start < app2start && app1End < app2End) ||
-                        (app1start > app2start && app1End > app2End)
-                   );
+            // Nested or equal slots intersect, and so do slots that share part of their time;
+            // back-to-back slots such as 09:00 to 10:00 and 10:00 to 11:00 do not.
+            return this.Contain(slot) || slot.Contain(this) ||
+                (app1start < app2start && app1End > app2start) || (app1start > app2start && app1start < app2End);
         }
 
         #endregion
@@ -565,7 +562,7 @@ namespace Talmevik.Core.Dal
                 // crossed so an end at midnight of the next day counts as minute 1440, not 0.
                 // Example: duration 15, start 09:10 is not suited because 550 % 15 is 10.
                 isSuited = (StartTime.ToMinuteInDay() % duration == 0) &&
-                           (EndTime.ToMinuteInDay() + (EndTime.Day - Start.Day) * 24 * 60) % duration == 0;
+                           (EndTime.ToMinuteInDay() + (EndTime.Date - Start.Date).Days * 24 * 60) % duration == 0;
 
             }
 
@@ -592,11 +589,11 @@ namespace Talmevik.Core.Dal
 
                 // Snaps the end down to a slot boundary the same way, counting 1440 minutes per
                 // day crossed. Example: duration 15, 10:07 becomes 10:00.
-                DateTime newEnd = EndTime.AddMinutes(-((EndTime.ToMinuteInDay() + (EndTime.Day - StartTime.Day) * 24 * 60) % duration));
+                DateTime newEnd = EndTime.AddMinutes(-((EndTime.ToMinuteInDay() + (EndTime.Date - StartTime.Date).Days * 24 * 60) % duration));
 
                 // An end past the work end is clamped to the work end; an end before the work
                 // start gives one slot from the work start and returns.
-                if (newEnd.ToMinuteInDay() + (newEnd.Day - newStart.Day) * 24 * 60 > endDate.ToMinuteInDay() + (endDate.Day - StartTime.Day) * 24 * 60)
+                if (newEnd.ToMinuteInDay() + (newEnd.Date - newStart.Date).Days * 24 * 60 > endDate.ToMinuteInDay() + (endDate.Date - StartTime.Date).Days * 24 * 60)
                     newEnd = endDate;
                 else if (newEnd < startDate)
                 {
@@ -609,10 +606,10 @@ namespace Talmevik.Core.Dal
                 // When snapping has left the range empty or reversed, it grows to one slot from
                 // the new start, or moves to the last slot of the day if that slot would run past
                 // the work end.
-                if (newStart.ToMinuteInDay() >= newEnd.ToMinuteInDay() + (newEnd.Day - newStart.Day) * 24 * 60)
+                if (newStart.ToMinuteInDay() >= newEnd.ToMinuteInDay() + (newEnd.Date - newStart.Date).Days * 24 * 60)
                 {
 
-                    if (newStart.AddMinutes(duration).ToMinuteInDay() <= endDate.ToMinuteInDay() + (endDate.Day - StartTime.Day) * 24 * 60)
+                    if (newStart.AddMinutes(duration).ToMinuteInDay() <= endDate.ToMinuteInDay() + (endDate.Date - StartTime.Date).Days * 24 * 60)
                     {
                         newEnd = newStart.AddMinutes(duration);
                     }
@@ -647,7 +644,7 @@ namespace Talmevik.Core.Dal
                         repliedText = repliedText == string.Empty ? "" : repliedText + "\r\n";
 
                         repliedText += string.Format(SMSReplyTemplate,
-                            reply.Timestamp.ToString("dd/MM/yy hh:mm"),
+                            reply.Timestamp.ToString("dd/MM/yy HH:mm"),
                             reply.Message);
                     }
 
@@ -671,7 +668,7 @@ namespace Talmevik.Core.Dal
                 if (duration > 0)
                 {
                     isSuited = (StartTime.ToMinuteInDay() % duration == 0) &&
-                               (EndTime.ToMinuteInDay() + (EndTime.Day - StartTime.Day) * 24 * 60) % duration == 0;
+                               (EndTime.ToMinuteInDay() + (EndTime.Date - StartTime.Date).Days * 24 * 60) % duration == 0;
 
                 }
                 return isSuited;

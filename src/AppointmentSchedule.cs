@@ -475,9 +475,8 @@ namespace Talmevik.Core.Dal {
             {
                 int detFrom = det.FromTime.ToMinuteInDay();
                 // Overnight spans count the day change in minutes: from 22:00 to 02:00 the next
-                // day gives detFrom 1320 and detTo 120 + 1 * 1440 = 1560. Only the day-of-month
-                // difference is used, so a span that crosses a month end gives a negative offset.
-                int detTo = det.ToTime.ToMinuteInDay() + (det.ToTime.Day - det.FromTime.Day) * 24 * 60;
+                // day gives detFrom 1320 and detTo 120 + 1 * 1440 = 1560.
+                int detTo = det.ToTime.ToMinuteInDay() + (det.ToTime.Date - det.FromTime.Date).Days * 24 * 60;
 
                 // Each detail is compared with every detail on the same weekday, itself included,
                 // so a count of one means no conflict. Touching ends count as overlap, because
@@ -491,7 +490,7 @@ namespace Talmevik.Core.Dal {
                                                   {
                                                       a.d,
                                                       a.iFrom,
-                                                      iTo = a.d.ToTime.ToMinuteInDay() + (a.d.ToTime.Day - a.d.FromTime.Day) * 24 * 60,
+                                                      iTo = a.d.ToTime.ToMinuteInDay() + (a.d.ToTime.Date - a.d.FromTime.Date).Days * 24 * 60,
                                                   })
                                  .Where(a => a.d.DayOfWeek == det.DayOfWeek &&
                                              ((a.iFrom >= detFrom && a.iFrom <= detTo)
@@ -521,7 +520,7 @@ namespace Talmevik.Core.Dal {
                                                {
                                                    a.det,
                                                    a.iFrom,
-                                                   iTo = a.det.ToTime.ToMinuteInDay() + (a.det.ToTime.Day - a.det.FromTime.Day) * 24 * 60,
+                                                   iTo = a.det.ToTime.ToMinuteInDay() + (a.det.ToTime.Date - a.det.FromTime.Date).Days * 24 * 60,
                                                })
                               .Where(a => a.iFrom >= a.iTo)
                               .Select(a => a.det);

@@ -558,9 +558,9 @@ namespace Talmevik.Core.Dal
 
         public int Duration
         {
-            // Minutes from start to end, with each day of difference in Day adding 1440. Example:
+            // Minutes from start to end, with each day of difference adding 1440. Example:
             // 23:00 to 01:00 the next day gives 60 + 1440 - 1380 = 120.
-            get { return ((this.End.ToMinuteInDay() + (this.End.Day - this.Start.Day) * 24 * 60) - this.Start.ToMinuteInDay()); }
+            get { return ((this.End.ToMinuteInDay() + (this.End.Date - this.Start.Date).Days * 24 * 60) - this.Start.ToMinuteInDay()); }
         }
 
         /// <summary>
@@ -571,13 +571,12 @@ namespace Talmevik.Core.Dal
         {
             int fromTime = this.Start.ToMinuteInDay();
             int toTime = this.End.ToMinuteInDay();
-            // Day is the day of the month, so this adjustment only holds when start and end fall
-            // in the same month.
-            toTime += (this.End.Day - this.Start.Day) * 24 * 60;
+            // Adds 1440 minutes per day crossed, month ends included.
+            toTime += (this.End.Date - this.Start.Date).Days * 24 * 60;
 
             int filterFromTime = slot.Start.ToMinuteInDay();
             int filterToTime = slot.End.ToMinuteInDay();
-            filterToTime += (slot.End.Day - slot.Start.Day) * 24 * 60;
+            filterToTime += (slot.End.Date - slot.Start.Date).Days * 24 * 60;
 
             return ((fromTime <= filterFromTime) && (toTime >= filterToTime));
         }
@@ -595,11 +594,11 @@ namespace Talmevik.Core.Dal
 
             int fromTime = this.Start.ToMinuteInDay();
             int toTime = this.End.ToMinuteInDay();
-            toTime += (this.End.Day - this.Start.Day) * 24 * 60;
+            toTime += (this.End.Date - this.Start.Date).Days * 24 * 60;
 
             int filterFromTime = slot.Start.ToMinuteInDay();
             int filterToTime = slot.End.ToMinuteInDay();
-            filterToTime += (slot.End.Day - slot.Start.Day) * 24 * 60;
+            filterToTime += (slot.End.Date - slot.Start.Date).Days * 24 * 60;
 
             // The first term covers a slot that starts inside this block; the second covers this
             // block starting inside the slot.
@@ -791,7 +790,7 @@ namespace Talmevik.Core.Dal
 
             int duration = (int)Owner.AppointmentDuration(this.Start.Date);
             if (duration > 0)
-                valid = ((Start.ToMinuteInDay() % duration == 0) && ((End.ToMinuteInDay() + (End.Day - Start.Day) * 24 * 60) % duration == 0));
+                valid = ((Start.ToMinuteInDay() % duration == 0) && ((End.ToMinuteInDay() + (End.Date - Start.Date).Days * 24 * 60) % duration == 0));
 
             if (!valid && duration > 0)
             {
@@ -815,8 +814,8 @@ namespace Talmevik.Core.Dal
                 }
 
                 // Rounds the end down too, giving a full DateTime change: 9:50 becomes 9:45.
-                var toTime = End.AddMinutes(-((End.ToMinuteInDay() + ((End.Day - Start.Day) * 24 * 60)) % duration));
-                if (toTime.ToMinuteInDay() + (toTime.Day - fromTime.Day) * 24 * 60 > plannerEndTime.ToMinuteInDay() + (plannerEndTime.Day - plannerStartTime.Day) * 24 * 60)
+                var toTime = End.AddMinutes(-((End.ToMinuteInDay() + ((End.Date - Start.Date).Days * 24 * 60)) % duration));
+                if (toTime.ToMinuteInDay() + (toTime.Date - fromTime.Date).Days * 24 * 60 > plannerEndTime.ToMinuteInDay() + (plannerEndTime.Date - plannerStartTime.Date).Days * 24 * 60)
                 {
                     toTime = plannerEndTime;
                 }
@@ -831,9 +830,9 @@ namespace Talmevik.Core.Dal
                 // Rounding can make the range empty or reversed, for example 9:05-9:10 becomes
                 // 9:00-9:00. It is then widened to one slot, or set to the last slot when one slot
                 // would pass the end of work.
-                if (fromTime.ToMinuteInDay() >= toTime.ToMinuteInDay() + (toTime.Day - fromTime.Day) * 24 * 60)
+                if (fromTime.ToMinuteInDay() >= toTime.ToMinuteInDay() + (toTime.Date - fromTime.Date).Days * 24 * 60)
                 {
-                    if (fromTime.AddMinutes(duration).ToMinuteInDay() <= plannerEndTime.ToMinuteInDay() + (plannerEndTime.Day - plannerStartTime.Day) * 24 * 60)
+                    if (fromTime.AddMinutes(duration).ToMinuteInDay() <= plannerEndTime.ToMinuteInDay() + (plannerEndTime.Date - plannerStartTime.Date).Days * 24 * 60)
                     {
                         toTime = fromTime.AddMinutes(duration);
                     }

@@ -80,9 +80,8 @@ namespace Talmevik.Core.Dal
         private string GetThumbnailName(string filename, Size size)
         {
             // The size leads the name, so each size gets its own cache file. For example, 100x80
-            // with "doc1.zip" and "a.png" gives "10080_doc1_a.png", and 1000x80 with the same
-            // names gives the same string.
-            return string.Format(@"{0}{1}_{2}_{3}", size.Width, size.Height, Path.GetFileNameWithoutExtension(this.FileName), filename);
+            // with "doc1.zip" and "a.png" gives "100x80_doc1_a.png".
+            return string.Format(@"{0}x{1}_{2}_{3}", size.Width, size.Height, Path.GetFileNameWithoutExtension(this.FileName), filename);
         }
         
         private object _syncObj = new object();

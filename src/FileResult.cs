@@ -549,9 +549,9 @@ namespace Talmevik.Core.Dal
 
         private string GetThumbnailName(string filename, Size size)
         {
-            // The size goes first with no separator. A 64x48 thumbnail of "a.jpg" from
-            // "letter.zip" gives "6448_letter_a.jpg", so 64x48 and 644x8 produce the same name.
-            return string.Format("{0}{1}_{2}_{3}",size.Width, size.Height, Path.GetFileNameWithoutExtension(FileName),filename);
+            // The size goes first. A 64x48 thumbnail of "a.jpg" from "letter.zip" gives
+            // "64x48_letter_a.jpg".
+            return string.Format("{0}x{1}_{2}_{3}",size.Width, size.Height, Path.GetFileNameWithoutExtension(FileName),filename);
         }
 
         private object _syncObj = new object();

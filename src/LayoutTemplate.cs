@@ -20,13 +20,12 @@ namespace Talmevik.Core.Dal
         }
 
         /// <summary>
-        /// Looks the key up in GlobalInfo.CurrentLayout, not in this template's Layouts; a key that
-        /// is never found counts as visible.
+        /// Looks the key up in this template's Layouts; a key that is never found counts as visible.
         /// </summary>
         public bool IsVisible(string Key, bool common)
         {           
                 bool result = true;
-                foreach (LayoutItem temp1 in GlobalInfo.CurrentLayout.Layouts.Where(t => t.Common == common).ToList())
+                foreach (LayoutItem temp1 in Layouts.Where(t => t.Common == common).ToList())
                 {
                     if (temp1.Key == Key)
                     {

@@ -258,7 +258,7 @@ namespace Talmevik.Core.Dal
 						cmd2.CommandText = "sp_ArchivedPatientP2K";
 						// The procedure receives a SQL fragment rather than typed values. This is
 						// only built from the int list, so every item is a plain number.
-						cmd2.Parameters.Add("@SqlFilter ", System.Data.SqlDbType.VarChar).Value = string.Format(" [Patient#] IN ({0})", strClause);
+						cmd2.Parameters.Add("@SqlFilter", System.Data.SqlDbType.VarChar).Value = string.Format(" [Patient#] IN ({0})", strClause);
 						cmd2.ExecuteNonQuery();
 						pageCurr++;
 						query = patIDs.Skip((pageCurr - 1) * 1000).Take(1000);

@@ -277,8 +277,8 @@ namespace Talmevik.Core.Dal
         public ReminderReason GetByName(string reasonName)
         {
 
-            // Returns the first reason whose name matches exactly, or null when none does.
-            List<ReminderReason> lst = this.GetObjectList<ReminderReason>().Where(r => r.Reason == reasonName).ToList();
+            // Returns the first of CoreCommon's reasons whose name matches exactly, or null when none does.
+            List<ReminderReason> lst = CoreCommon.Instance.ReminderReasonBinding.Where(r => r.Reason == reasonName).ToList();
             ReminderReason result = null;
             if (lst.Count > 0)
             {

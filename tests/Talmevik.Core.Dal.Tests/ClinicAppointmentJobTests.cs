@@ -111,24 +111,40 @@ namespace Talmevik.Core.Dal.Tests
             var first = NewAppointment(At(11, 0), At(11, 30), null, null, "first");
             var next = NewAppointment(At(11, 30), At(12, 0), null, null, "next");
             var inside = NewAppointment(At(11, 10), At(11, 20), null, null, "inside");
+            var late = NewAppointment(At(11, 15), At(11, 45), null, null, "late");
             using (var core = new CoreContext())
             {
-                foreach (var app in new[] { first, next, inside })
+                foreach (var app in new[] { first, next, inside, late })
                     core.Appointments.AddObject(app);
                 core.SaveChanges();
             }
 
-            var ids = new[] { first.AppointmentGUID, next.AppointmentGUID, inside.AppointmentGUID };
+            var ids = new[] { first.AppointmentGUID, next.AppointmentGUID, inside.AppointmentGUID, late.AppointmentGUID };
             var views = new CoreViewContext().ViewAppointments.Where(v => ids.Contains(v.AppointmentGUID)).ToDictionary(v => v.Note);
 
             Assert.False(views["first"].Intersect(views["next"]) || first.Intersect(next));
             Assert.True(views["first"].Contain(views["inside"]) && first.Contain(inside));
             Assert.False(views["inside"].Contain(views["first"]) || inside.Contain(first));
             Assert.True(views["inside"].Intersect(views["first"]) && inside.Intersect(first));
+            Assert.True(views["first"].Intersect(views["late"]) && first.Intersect(late) && late.Intersect(first));
             Assert.Equal(30, views["next"].Duration);
             var found = CoreCommon.Instance.GetAppointment(next.AppointmentGUID);
             Assert.Equal("next", found.Note);
             Assert.Equal(System.Data.Entity.EntityState.Detached, found.EntityState);
+        }
+
+        [Fact]
+        public void AppointmentShowsItsSmsRepliesOnA24HourClock()
+        {
+            var app = NewAppointment(At(9, 0), At(9, 15), null, null, null);
+            app.Owner = new Column();
+            var sent = CoreCommon.Instance.SaveSMS("0400111222", "See you at 9", 0, app.AppointmentGUID, null, "Appointment");
+            var reply = CoreCommon.Instance.SaveSMS("0400111222", "Yes", 1, app.AppointmentGUID, null, "Appointment");
+            reply.ReplyTo = sent.ID;
+            reply.Timestamp = At(15, 30);
+            CoreCommon.Instance.UpdateSMS(reply);
+
+            Assert.Equal(At(15, 30).ToString("dd/MM/yy") + " 15:30: Yes", app.GetSMSMessageReplies());
         }
 
         // J29

@@ -249,6 +249,8 @@ namespace Talmevik.Core.Dal.Tests
             CoreCommon.ReloadData();
 
             Assert.Equal("Diabetes review", new ReminderController().GetByName(" DIABETES REVIEW ").Reason);
+            Assert.Equal("Diabetes review", new RecallController().GetByName("Diabetes review").Reason);
+            Assert.Null(new RecallController().GetByName(" DIABETES REVIEW "));
             Assert.Equal(new[] { "Pap smear" }, CoreCommon.Instance.RecallReasonBinding.Select(r => r.Reason));
             var skinCheck = CoreCommon.Instance.ReminderReasonExBinding.Single();
             Assert.Equal("Months", skinCheck.IntervalTypeName);

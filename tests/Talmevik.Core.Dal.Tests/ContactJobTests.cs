@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using Netha.HI.Adapter;
 using Talmevik.Core.Dal;
@@ -23,14 +22,7 @@ namespace Talmevik.Core.Dal.Tests
         {
             _database = database;
             database.SignIn();
-            ForgetSignIn();
-        }
-
-        // GlobalInfo keeps the user, staff, provider and principal until told to forget them.
-        static void ForgetSignIn()
-        {
             GlobalInfo.Refresh();
-            typeof(GlobalInfo).GetField("_cusPrincipal", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
 
         static void SignInAs(Guid staffId, string rights = "", string roles = "")
@@ -39,7 +31,7 @@ namespace Talmevik.Core.Dal.Tests
             ContextManager.Instance.Context.SecurityUserViews.AddObject(user);
             ContextManager.Instance.Context.SaveChanges();
             Thread.CurrentPrincipal = new CustomPrincipal(user);
-            ForgetSignIn();
+            GlobalInfo.Refresh();
             CoreCommon.ReloadData();
         }
 
@@ -109,6 +101,9 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(doctor.ContactGUID, GlobalInfo.GetStaffHasRight("Layout_View").Single().ContactGUID);
             Assert.Equal(doctor.ContactGUID, GlobalInfo.GetStaffHasRole("Limited Patients").Single().ContactGUID);
             Assert.Empty(GlobalInfo.GetStaffHasRight("Transmit_AIR"));
+
+            SignInAs(Saved<Staff>(new StaffController(), "Nurse", "Ratched").ContactGUID);
+            Assert.False(GlobalInfo.IsAllowPCEHR || GlobalInfo.IsAllowViewApplicationLayout || GlobalInfo.IsLimitedPatient);
         }
 
         // J3

@@ -67,7 +67,7 @@ namespace Talmevik.Core.Dal.Tests
             GlobalInfo.Refresh();
             GlobalInfo.LayoutTemplate = null;
             ProviderDto.NeedToRefreshProviders = true;
-            Clear(typeof(GlobalInfo), "_cusPrincipal", "_hiHelper");
+            Clear(typeof(GlobalInfo), "_hiHelper");
             Clear(typeof(FreeTextController), "_instance");
             Clear(typeof(CustomizeReportManager), "_instance");
             Clear(typeof(MedicareEntitiesHelper), "_feeRates");

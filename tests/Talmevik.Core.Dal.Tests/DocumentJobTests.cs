@@ -336,12 +336,21 @@ namespace Talmevik.Core.Dal.Tests
             document.FileName = WriteZip(GlobalInfo.DocumentPath, name, "scan.png");
 
             Assert.Equal(new[] { "" }, document.Thumbnails);
-            using (var thumbnail = document.CreateThumbnailFromFile("scan.png", new Size(8, 6)))
-                Assert.Equal(new Size(8, 6), thumbnail.Size);
+            using (var thumbnail = document.CreateThumbnailFromFile("scan.png", new Size(1, 23)))
+                Assert.Equal(new Size(1, 23), thumbnail.Size);
+            using (var thumbnail = document.CreateThumbnailFromFile("scan.png", new Size(12, 3)))
+                Assert.Equal(new Size(12, 3), thumbnail.Size);
             File.Delete(Path.Combine(GlobalInfo.DocumentPath, name));
-            using (var cached = document.CreateThumbnailFromFile("scan.png", new Size(8, 6)))
-                Assert.Equal(new Size(8, 6), cached.Size);
+            using (var cached = document.CreateThumbnailFromFile("scan.png", new Size(1, 23)))
+                Assert.Equal(new Size(1, 23), cached.Size);
             Assert.Null(document.CreateThumbnailFromFile("other.png", new Size(9, 9)));
+
+            // A search result's document keeps its thumbnails apart the same way.
+            var result = new FileResult { FileName = WriteZip(GlobalInfo.DocumentPath, Guid.NewGuid().ToString("N") + ".zip", "scan.png") };
+            using (var thumbnail = result.CreateThumbnailFromFile("scan.png", new Size(1, 23)))
+                Assert.Equal(new Size(1, 23), thumbnail.Size);
+            using (var thumbnail = result.CreateThumbnailFromFile("scan.png", new Size(12, 3)))
+                Assert.Equal(new Size(12, 3), thumbnail.Size);
         }
 
         [Fact]

@@ -149,6 +149,7 @@ namespace Talmevik.Core.Dal.Tests
             Assert.False(GlobalInfo.CurrentLayout.IsVisible("Print", false));
             Assert.True(GlobalInfo.CurrentLayout.IsVisible("Print", true));
             Assert.True(GlobalInfo.CurrentLayout.IsVisible("Unknown", false));
+            Assert.True(collection.Templates[0].IsVisible("Print", false));
             Assert.Equal("File >> Print", GlobalInfo.CurrentLayout.Search("PRI").Single().FullPath);
             Assert.Same(collection.Templates[0], collection.GetResetDefaultTemplate(LayoutType.GP));
         }

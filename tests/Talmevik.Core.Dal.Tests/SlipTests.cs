@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Talmevik.Core.Dal;
 using Talmevik.Core.Dal.Controllers;
@@ -15,6 +16,16 @@ namespace Talmevik.Core.Dal.Tests
             Assert.False(patient.IsEPrescribingEnable);
             patient.IsEPrescribingEnable = true;
             Assert.False(patient.DisableePrescribing);
+        }
+
+        [Fact]
+        public void SlotsAcrossAMonthsEndCountTheDayTheyCross()
+        {
+            var night = new DateTime(2033, 3, 31, 23, 0, 0);
+            var app = new Appointment { StartTime = night, EndTime = night.AddHours(2) };
+            Assert.True(app.Contain(new Appointment { StartTime = night.AddMinutes(15), EndTime = night.AddMinutes(45) }));
+            var detail = AppointmentScheduleDetail.CreateAppointmentScheduleDetail(Guid.NewGuid(), Guid.NewGuid(), night, night.AddHours(2), 4, 0, false, Guid.NewGuid(), DateTime.Now);
+            Assert.Equal(120, detail.Duration);
         }
 
         [Fact]
