@@ -525,9 +525,15 @@ namespace Talmevik.Core.Dal
             get
             {
                 // Passing the initialized flag lets Entity Framework create an empty complex
-                // object on first read instead of returning null.
+                // object on first read instead of returning null; that object gets the same
+                // handler as one that is set.
+                bool isFirstRead = !_ResidentAddressInitialized;
                 _ResidentAddress = GetValidValue(_ResidentAddress, "ResidentAddress", false, _ResidentAddressInitialized);
                 _ResidentAddressInitialized = true;
+                if (isFirstRead)
+                {
+                    OnResidentAddressChanged();
+                }
                 return _ResidentAddress;
             }
             set

@@ -49,7 +49,7 @@ namespace AppointmentCore
     {
     }
 
-    public interface ILocation
+    public interface ILocation : ISchedule
     {
     }
 

@@ -274,6 +274,9 @@ namespace Talmevik.Core.Dal.Controllers
                         // receives null.
                         CoreLinkingAdapter.UpdatePracnetDoctorStaff(staffEx, isEntityInserted);
                     }
+
+                    // Saves the linked GUIDs that the adapter gave.
+                    CTX.SaveChanges();
                 }
                 else
                 {

@@ -233,9 +233,12 @@ namespace Talmevik.Core.Dal.Controllers
             CTX.ExecuteStoreCommand(sql, StaffType, doctorID);
 
             // The linking adapter is told about the change only when the P2k link is off, the link
-            // file processor is on and adapter linking is on.
+            // file processor is on and adapter linking is on; the linked GUID it gives is saved.
             if (!GlobalInfo.IsLinkToP2k && GlobalInfo.EnableLinkFileProcessor && GlobalInfo.IsNewLinkingByAdapter)
+            {
                 CoreLinkingAdapter.ConvertPracnetDoctorToStaff(doctor, StaffType);
+                CTX.SaveChanges();
+            }
         }
 
         protected override Contact GetExist(Guid contactId)

@@ -47,6 +47,10 @@ CREATE TABLE IF NOT EXISTS vaccinecodeviews (immunisationcodeguid uuid, type cit
 CREATE TABLE IF NOT EXISTS typinglistviews (patientid integer PRIMARY KEY, contactguid uuid NOT NULL, patientname citext,
     attdate timestamp NOT NULL, lastvisit integer NOT NULL, notes citext);
 CREATE TABLE IF NOT EXISTS patientsumowedviews (patientid integer PRIMARY KEY, sumowed numeric);
+-- The services billed to patients, which the billing part of the program fills: the columns that the
+-- where-treated, item-group and item filters of searchpatient read.
+CREATE TABLE IF NOT EXISTS services (patientguid uuid NOT NULL, wheretreate citext, itemgroup citext, itemnum citext,
+    servicedate timestamp NOT NULL);
 -- Prices and descriptions of the billing items, by fee rate and from a date on (the Medicare model holds
 -- their keys only).
 ALTER TABLE feerates ADD COLUMN IF NOT EXISTS code citext, ADD COLUMN IF NOT EXISTS basefeerateid integer,
@@ -72,9 +76,12 @@ FROM appointments a LEFT JOIN contacts p ON p.contactguid = a.patientguid LEFT J
 CREATE OR REPLACE VIEW linkingcontactviews AS SELECT contactguid, pracnetcontactguid FROM contacts;
 CREATE OR REPLACE VIEW linkingdoctorlocationviews AS SELECT locationguid, pracnetdoctorlocationguid AS linkedwithlocationguid FROM locations;
 
--- A visit's provider is a location (ProviderDto.Id).
+-- A visit's provider is a location (ProviderDto.Id); a visit without a branch of its own is at its provider's.
 CREATE OR REPLACE VIEW waitroombusiviewcores AS
-SELECT v.*, p.surname, p.firstname, concat_ws(' ', d.firstname, d.surname)::citext AS doctor, p.accounttypeid, p.dob, p.gender, p.filenum
+SELECT v.timearrived, v.timeleft, v.visitguid, v.consultstart, v.consultend, v.note, v.flag, v.appttime, v.owedtotal,
+    v.prevousconsultdate, v.reason, v.warning, v.owed, v.patienttype, v.appointmentguid, v.patientguid, v.createdguid,
+    v.updatedguid, v.deletedguid, v.createddate, v.updateddate, v.deleteddate, v.providerguid,
+    coalesce(v.businessaddressguid, l.businessaddressguid) AS businessaddressguid, p.surname, p.firstname, concat_ws(' ', d.firstname, d.surname)::citext AS doctor, p.accounttypeid, p.dob, p.gender, p.filenum
 FROM visits v LEFT JOIN patientcontacts p ON p.contactguid = v.patientguid LEFT JOIN locations l ON l.locationguid = v.providerguid
     LEFT JOIN contacts d ON d.contactguid = l.docstaffguid;
 
@@ -110,16 +117,16 @@ FROM immunisations i LEFT JOIN patientcontacts p ON p.contactguid = i.patientgui
 -- Stored procedures: called as SELECT * FROM name(parameters in SSDL order), their columns read by name.
 
 -- The patients that the condition of PatientSearchCriteria, its user-defined-field condition, a doctor's
--- patient list and a visit between SeenFrom and SeenTo (MM/dd/yyyy) select.
+-- patient list and a visit between SeenFrom and SeenTo (MM/dd/yyyy) select; and of the services billed in
+-- that period, one where treated and of the item group given, and the items given as included or not.
 CREATE OR REPLACE FUNCTION searchpatient(sqlpattern citext, userdefinedfield citext, doctorguid citext, wheretreated citext,
     itemgroup citext, seenfrom citext, seento citext, item citext, itemincld boolean, item1 citext, item1incld boolean)
 RETURNS SETOF patientcontacts LANGUAGE plpgsql STABLE SET datestyle = 'ISO, MDY' AS $$
 DECLARE
     query text := 'SELECT * FROM patientcontacts tpatients WHERE (' || tsqlcondition(sqlpattern) || ')';
+    service text := 'EXISTS (SELECT 1 FROM services s WHERE s.patientguid = tpatients.contactguid'
+        || ' AND s.servicedate::date BETWEEN coalesce($2::text::date, ''-infinity'') AND coalesce($3::text::date, ''infinity'')';
 BEGIN
-    IF concat(wheretreated, itemgroup, item, item1) <> '' THEN
-        RAISE EXCEPTION 'SearchPatient: this database holds no services (where treated, item group, items)';
-    END IF;
     IF userdefinedfield <> '' THEN
         query := query || ' AND EXISTS (SELECT 1 FROM tuserdefinedfields WHERE tuserdefinedfields.contactguid = tpatients.contactguid'
             || ' AND tuserdefinedfields.deleteddate IS NULL AND (' || tsqlcondition(userdefinedfield) || '))';
@@ -129,8 +136,12 @@ BEGIN
         || ' AND d.doctorguid = $1::text::uuid AND d.deleteddate IS NULL))'
         || ' AND ($2 IS NULL AND $3 IS NULL OR EXISTS (SELECT 1 FROM visits v WHERE v.patientguid = tpatients.contactguid'
         || ' AND v.deleteddate IS NULL AND v.timearrived::date BETWEEN coalesce($2::text::date, ''-infinity'') AND coalesce($3::text::date, ''infinity'')))'
+        || ' AND ($4 IS NULL AND $5 IS NULL OR ' || service || ' AND ($4 IS NULL OR s.wheretreate LIKE $4) AND ($5 IS NULL OR s.itemgroup LIKE $5)))'
+        || ' AND ($6 IS NULL OR ' || service || ' AND s.itemnum = $6) = $7)'
+        || ' AND ($8 IS NULL OR ' || service || ' AND s.itemnum = $8) = $9)'
         || ' ORDER BY surname, firstname'
-        USING doctorguid, seenfrom, seento;
+        USING doctorguid, seenfrom, seento, nullif(wheretreated, ''), nullif(itemgroup, ''), nullif(item, ''), itemincld,
+            nullif(item1, ''), item1incld;
 END
 $$;
 

@@ -194,6 +194,21 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { "Waiting, Wendy", "Waitlist, Walter" }, controller.BindingList.Select(r => r.PatientName).OrderBy(n => n));
             Assert.All(controller.BindingList, r => Assert.Equal("Gregory House3101", r.Doctor));
 
+            var business = Business.CreateBusiness(Guid.NewGuid(), DateTime.Now);
+            business.Name = "Harbour Clinic";
+            business.Addresses.Add(new BusinessAddress { GUID = Guid.NewGuid(), CreatedDate = DateTime.Now, Branch = "North" });
+            CoreCommon.Instance.CommonContext.AddToBusinesses(business);
+            CoreCommon.Instance.CommonContext.SaveChanges();
+            using (var core = new CoreContext())
+            {
+                core.Locations.Single(l => l.LocationGUID == location.LocationGUID).BusinessAddressGUID = business.Addresses.Single().GUID;
+                core.SaveChanges();
+            }
+            controller.BusinessAddressGUID = controller.GetBusinessAddresses().Single(a => a.Value == "Harbour Clinic-North").Key;
+            controller.LoadData();
+            Assert.Equal(2, controller.BindingList.Count);
+            controller.BusinessAddressGUID = null;
+
             controller.PatientSurName = "waitl";
             controller.LoadData();
             var leaving = controller.BindingList.Single();

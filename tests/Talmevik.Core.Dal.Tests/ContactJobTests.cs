@@ -155,6 +155,7 @@ namespace Talmevik.Core.Dal.Tests
                 p.HearFrom = "Radio";
                 p.ResidentAddress.Address1 = "1 Lake Rd";
                 p.MASameAddress = true;
+                p.ResidentAddress.Postcode = "2000";
                 p.MedicareNum = "2123456701";
                 p.MedicareOrder = 2;
                 p.VeteranNum = "N123456";
@@ -172,7 +173,7 @@ namespace Talmevik.Core.Dal.Tests
             controller.Save();
 
             var loaded = (Patient)new PatientController(patient.ContactGUID).Contact;
-            Assert.Equal("1 Lake Rd", loaded.MailingAddress.Address1);
+            Assert.Equal(new[] { "1 Lake Rd", "2000" }, new[] { loaded.MailingAddress.Address1, loaded.MailingAddress.Postcode });
             loaded.ResidentAddress.Suburb = "Geneva";
             Assert.Equal("Geneva", loaded.MailingAddress.Suburb);
             Assert.Equal(new object[] { "2123456701", 2, "N123456" }, new object[] { loaded.MedicareNum, loaded.MedicareOrder, loaded.VeteranNum });

@@ -116,6 +116,29 @@ namespace Talmevik.Core.Dal.Tests
         }
 
         [Fact]
+        public void LinkedGuidsThatTheAdapterGivesAreSaved()
+        {
+            var doctor = Open(new DoctorController());
+            doctor.Contact.SurName = "Moriarty";
+            doctor.Save();
+            LinkUser();
+            var referrer = Open(new RefDoctorController());
+            referrer.Contact.SurName = "Bell";
+            referrer.Save();
+            var controller = Open(new PatientController());
+            var patient = NewPatient(controller, "Ada", "Lovelace");
+            var referral = new ReferralDetail { ReferGUID = Guid.NewGuid(), ReferDocGUID = referrer.Contact.ContactGUID };
+            patient.ReferralDetails.Add(referral);
+            controller.Save();
+
+            Assert.Equal(new[] { patient.PracnetContactGuid, referrer.Contact.PracnetContactGuid }, new[] { referral.LinkedPatientGUID, referral.LinkedReferDocGUID });
+            var reopened = (Patient)Open(new PatientController(patient.ContactGUID)).Contact;
+            Assert.Equal(new[] { patient.PracnetContactGuid, referral.PracnetRefRequestGuid }, new[] { reopened.PracnetContactGuid, reopened.ReferralDetails.Single().PracnetRefRequestGuid });
+            doctor.ConvertDoctorStaff(doctor.Contact.ContactGUID, (int)eStaffType.Staff);
+            Assert.NotNull(CoreLinkingAdapter.GetPracnetLinkedContactGuid(doctor.Contact.ContactGUID));
+        }
+
+        [Fact]
         public void PracticeRecordsArePushedToTheAdapter()
         {
             var linkedUser = LinkUser();

@@ -50,6 +50,35 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(0, found[0].Type);
         }
 
+        // The billing part of the program fills the services table.
+        static void Bill(Patient patient, string whereTreated, string itemGroup, string itemNum, DateTime serviceDate)
+        {
+            CoreCommon.Instance.CoreContext.ExecuteStoreCommand("INSERT INTO [dbo].[Services] ([PatientGUID], [WhereTreate], [ItemGroup], [ItemNum], [ServiceDate]) VALUES ({0}, {1}, {2}, {3}, {4})",
+                patient.ContactGUID, whereTreated, itemGroup, itemNum, serviceDate);
+        }
+
+        [Fact]
+        public void PatientSearchFiltersByTheServicesBilledInThePeriod()
+        {
+            var rooms = SavePatient("Billed", "F", new DateTime(1970, 1, 1), "None");
+            var home = SavePatient("Billedtoo", "F", new DateTime(1970, 1, 1), "None");
+            Bill(rooms, "Rooms", "A1", "23", DateTime.Today);
+            Bill(rooms, "Rooms", "A1", "44", DateTime.Today.AddYears(-1));
+            Bill(home, "Home", "A1", "36", DateTime.Today);
+            new WaitingRoomController().AddVisit(rooms.ContactGUID, null, "Review");
+            Func<PatientSearchCriteria, Guid[]> found = criteria =>
+            {
+                criteria.SurName = "Billed";
+                return CoreCommon.Instance.DoSearch(criteria).Select(p => p.ContactGUID).ToArray();
+            };
+
+            Assert.Equal(new[] { rooms.ContactGUID }, found(new PatientSearchCriteria { WhereTreated = "Rooms", ItemGroup = "A%" }));
+            Assert.Equal(new[] { home.ContactGUID }, found(new PatientSearchCriteria { Item1 = "23", Item1_Include = false }));
+            Assert.Equal(new[] { rooms.ContactGUID }, found(new PatientSearchCriteria { ItemGroup = "A1", Item2 = "36", Item2_Include = false }));
+            Assert.Equal(new[] { rooms.ContactGUID }, found(new PatientSearchCriteria { Item1 = "44" }));
+            Assert.Empty(found(new PatientSearchCriteria { Item1 = "44", SeenFrom = DateTime.Today }));
+        }
+
         [Fact]
         public void PatientDemographicReturnsThePensionAndAge()
         {

@@ -77,6 +77,7 @@ namespace Talmevik.Core.Dal.Tests
             var added = schedule.NewScheduleDetail();
 
             schedule.Validate();
+            Assert.Equal(2, schedule.ScheduleDetailList.Count);
             Assert.Equal((byte)DayOfWeek.Sunday, added.DayOfWeek);
             Assert.Equal(new[] { 8, 16 }, new[] { added.FromTime.Hour, added.ToTime.Hour });
             Assert.Equal(At(12), schedule.GetScheduleByDayOfWeek(DayOfWeek.Monday).ToTime);
