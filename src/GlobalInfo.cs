@@ -383,9 +383,10 @@ namespace Talmevik.Core.Dal
         #region Utility
 
         /// <summary>
-        /// Clears the user-bound caches, the principal behind the rights among them, so the getters
-        /// reload them on next access, for example after the user or location changes. _businessState is reset to empty rather than null;
+        /// Clears the user-bound caches so the getters reload them on next access, for example
+        /// after the user or location changes. _businessState is reset to empty rather than null;
         /// the getter treats both as unloaded.
+        /// The principal behind the IsAllow* rights is cleared too.
         /// </summary>
         public static void Refresh()
         {

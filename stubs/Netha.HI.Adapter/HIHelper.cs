@@ -5,8 +5,8 @@ namespace Netha.HI.Adapter
 {
     public class HIHelper
     {
-        // What the last two arguments mean is not known from the caller ("" and true).
-        public HIHelper(string providerId, string prescriberNumber, string arg3, bool arg4)
+        // The only caller passes "" and true for the last two; what they mean is not known from it.
+        public HIHelper(string providerId, string prescriberNumber, string emptyText, bool alwaysTrue)
         {
         }
     }

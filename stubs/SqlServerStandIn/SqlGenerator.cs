@@ -15,20 +15,20 @@ namespace SqlServerStandIn
 {
     internal sealed class SqlGenerator
     {
-        sealed class Field
+        private sealed class Field
         {
             public string[] Path;
             public string Sql;
             public Field(string[] path, string sql) { Path = path; Sql = sql; }
         }
 
-        sealed class Column
+        private sealed class Column
         {
             public string[] Path;
             public string Name;
         }
 
-        sealed class Relation
+        private sealed class Relation
         {
             public string Sql;
             public List<Column> Columns = new List<Column>();
@@ -36,9 +36,9 @@ namespace SqlServerStandIn
             public List<string[]> Order = new List<string[]>();
         }
 
-        readonly Dictionary<string, List<Field>> _variables = new Dictionary<string, List<Field>>();
-        int _counter;
-        bool _constantsAsParameters;
+        private readonly Dictionary<string, List<Field>> _variables = new Dictionary<string, List<Field>>();
+        private int _counter;
+        private bool _constantsAsParameters;
 
         /// <summary>Parameters made from the constants of insert/update/delete trees.</summary>
         public readonly List<NpgsqlParameter> ConstantParameters = new List<NpgsqlParameter>();
@@ -63,7 +63,7 @@ namespace SqlServerStandIn
 
         #region Commands
 
-        string Query(DbExpression query)
+        private string Query(DbExpression query)
         {
             var r = Rel(query);
             var a = Alias();
@@ -74,7 +74,7 @@ namespace SqlServerStandIn
             return "SELECT " + select + " FROM (" + r.Sql + ") AS " + a + OrderBy(a, r.Order);
         }
 
-        string Insert(DbInsertCommandTree tree)
+        private string Insert(DbInsertCommandTree tree)
         {
             _constantsAsParameters = true;
             BindTarget(tree.Target);
@@ -82,35 +82,35 @@ namespace SqlServerStandIn
             if (tree.SetClauses.Count == 0)
                 sql.Append(" DEFAULT VALUES");
             else
-                sql.Append(" (" + string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => S(c.Property))) + ") VALUES ("
-                    + string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => S(c.Value))) + ")");
+                sql.Append(" (" + string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => SingleValueSql(c.Property))) + ") VALUES ("
+                    + string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => SingleValueSql(c.Value))) + ")");
             return sql + Returning(tree.Returning);
         }
 
-        string Update(DbUpdateCommandTree tree)
+        private string Update(DbUpdateCommandTree tree)
         {
             _constantsAsParameters = true;
             BindTarget(tree.Target);
             var set = tree.SetClauses.Count == 0
                 ? Quote(((DbScanExpression)tree.Target.Expression).Target.ElementType.KeyMembers[0].Name) + " = " + Quote(((DbScanExpression)tree.Target.Expression).Target.ElementType.KeyMembers[0].Name)
-                : string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => S(c.Property) + " = " + S(c.Value)));
-            return "UPDATE " + Table(((DbScanExpression)tree.Target.Expression).Target) + " SET " + set + " WHERE " + S(tree.Predicate) + Returning(tree.Returning);
+                : string.Join(", ", tree.SetClauses.Cast<DbSetClause>().Select(c => SingleValueSql(c.Property) + " = " + SingleValueSql(c.Value)));
+            return "UPDATE " + Table(((DbScanExpression)tree.Target.Expression).Target) + " SET " + set + " WHERE " + SingleValueSql(tree.Predicate) + Returning(tree.Returning);
         }
 
-        string Delete(DbDeleteCommandTree tree)
+        private string Delete(DbDeleteCommandTree tree)
         {
             _constantsAsParameters = true;
             BindTarget(tree.Target);
-            return "DELETE FROM " + Table(((DbScanExpression)tree.Target.Expression).Target) + " WHERE " + S(tree.Predicate);
+            return "DELETE FROM " + Table(((DbScanExpression)tree.Target.Expression).Target) + " WHERE " + SingleValueSql(tree.Predicate);
         }
 
-        void BindTarget(DbExpressionBinding target)
+        private void BindTarget(DbExpressionBinding target)
         {
             _variables[target.VariableName] = ((EntityType)((DbScanExpression)target.Expression).Target.ElementType).Properties
                 .Select(p => new Field(new[] { p.Name }, Quote(p.Name))).ToList();
         }
 
-        string Returning(DbExpression returning)
+        private string Returning(DbExpression returning)
         {
             if (returning == null)
                 return string.Empty;
@@ -121,7 +121,7 @@ namespace SqlServerStandIn
         }
 
         // A stored procedure is a PostgreSQL function of the same name, in lower case.
-        string FunctionCall(DbFunctionCommandTree tree)
+        private string FunctionCall(DbFunctionCommandTree tree)
         {
             var function = tree.EdmFunction;
             if (tree.ResultType != null)
@@ -138,7 +138,7 @@ namespace SqlServerStandIn
 
         #region Relational nodes
 
-        Relation Rel(DbExpression e)
+        private Relation Rel(DbExpression e)
         {
             switch (e.ExpressionKind)
             {
@@ -158,7 +158,7 @@ namespace SqlServerStandIn
                         var f = (DbFilterExpression)e;
                         var input = Rel(f.Input.Expression);
                         var a = Alias();
-                        var predicate = In(f.Input.VariableName, Fields(input, a), () => S(f.Predicate));
+                        var predicate = In(f.Input.VariableName, Fields(input, a), () => SingleValueSql(f.Predicate));
                         return new Relation { Sql = "SELECT * FROM (" + input.Sql + ") AS " + a + " WHERE " + predicate + OrderBy(a, input.Order), Columns = input.Columns, Order = input.Order };
                     }
                 case DbExpressionKind.Project:
@@ -198,14 +198,14 @@ namespace SqlServerStandIn
                 case DbExpressionKind.Skip:
                     {
                         var s = (DbSkipExpression)e;
-                        return Sorted(s.Input, s.SortOrder, " OFFSET " + S(s.Count));
+                        return Sorted(s.Input, s.SortOrder, " OFFSET " + SingleValueSql(s.Count));
                     }
                 case DbExpressionKind.Limit:
                     {
                         var l = (DbLimitExpression)e;
                         var input = Rel(l.Argument);
                         var a = Alias();
-                        var limit = l.WithTies && input.Order.Count > 0 ? " FETCH FIRST (" + S(l.Limit) + ") ROWS WITH TIES" : " LIMIT " + S(l.Limit);
+                        var limit = l.WithTies && input.Order.Count > 0 ? " FETCH FIRST (" + SingleValueSql(l.Limit) + ") ROWS WITH TIES" : " LIMIT " + SingleValueSql(l.Limit);
                         return new Relation { Sql = "SELECT * FROM (" + input.Sql + ") AS " + a + OrderBy(a, input.Order) + limit, Columns = input.Columns, Order = input.Order };
                     }
                 case DbExpressionKind.Distinct:
@@ -261,7 +261,7 @@ namespace SqlServerStandIn
             throw new NotSupportedException("Relational expression " + e.ExpressionKind);
         }
 
-        Relation Joined(IList<DbExpressionBinding> inputs, string join, DbExpression condition, bool lateral)
+        private Relation Joined(IList<DbExpressionBinding> inputs, string join, DbExpression condition, bool lateral)
         {
             var r = new Relation();
             var select = new List<string>();
@@ -279,7 +279,7 @@ namespace SqlServerStandIn
                 _variables[input.VariableName] = Fields(rel, a);
             }
             if (condition != null)
-                from.Append(" ON " + S(condition));
+                from.Append(" ON " + SingleValueSql(condition));
             saved.Reverse();
             foreach (var s in saved)
                 Restore(s.Key, s.Value);
@@ -287,12 +287,12 @@ namespace SqlServerStandIn
             return r;
         }
 
-        Relation Sorted(DbExpressionBinding binding, IList<DbSortClause> sortOrder, string offset)
+        private Relation Sorted(DbExpressionBinding binding, IList<DbSortClause> sortOrder, string offset)
         {
             var input = Rel(binding.Expression);
             var a = Alias();
             var r = new Relation { Columns = input.Columns };
-            var keys = In(binding.VariableName, Fields(input, a), () => sortOrder.Select(k => S(k.Expression)).ToList());
+            var keys = In(binding.VariableName, Fields(input, a), () => sortOrder.Select(k => SingleValueSql(k.Expression)).ToList());
             var select = new List<string>();
             for (int i = 0; i < keys.Count; i++)
             {
@@ -305,7 +305,7 @@ namespace SqlServerStandIn
             return r;
         }
 
-        Relation GroupBy(DbGroupByExpression g)
+        private Relation GroupBy(DbGroupByExpression g)
         {
             var input = Rel(g.Input.Expression);
             var a = Alias();
@@ -335,11 +335,11 @@ namespace SqlServerStandIn
             return r;
         }
 
-        string Aggregate(DbFunctionAggregate aggregate)
+        private string Aggregate(DbFunctionAggregate aggregate)
         {
             var name = aggregate.Function.Name.ToUpperInvariant();
-            var function = name == "BIGCOUNT" ? "count" : name == "AVG" ? "avg" : name == "STDEV" ? "stddev_samp" : name == "STDEVP" ? "stddev_pop" : name == "VAR" ? "var_samp" : name == "VARP" ? "var_pop" : name.ToLowerInvariant();
-            var arguments = string.Join(", ", aggregate.Arguments.Select(S));
+            var function = name == "BIGCOUNT" ? "count" : name.ToLowerInvariant();
+            var arguments = string.Join(", ", aggregate.Arguments.Select(SingleValueSql));
             return "CAST(" + function + "(" + (aggregate.Distinct ? "DISTINCT " : string.Empty) + arguments + ") AS " + PgType(aggregate.ResultType) + ")";
         }
 
@@ -347,7 +347,7 @@ namespace SqlServerStandIn
 
         #region Scalar and structured values
 
-        string S(DbExpression e)
+        private string SingleValueSql(DbExpression e)
         {
             var v = Val(e);
             if (v.Count != 1)
@@ -355,12 +355,12 @@ namespace SqlServerStandIn
             return v[0].Sql;
         }
 
-        static List<Field> Scalar(string sql)
+        private static List<Field> Scalar(string sql)
         {
             return new List<Field> { new Field(new string[0], sql) };
         }
 
-        List<Field> Val(DbExpression e)
+        private List<Field> Val(DbExpression e)
         {
             switch (e.ExpressionKind)
             {
@@ -391,7 +391,7 @@ namespace SqlServerStandIn
                     {
                         var c = (DbCaseExpression)e;
                         var @else = Val(c.Else);
-                        var whens = c.When.Select(S).ToList();
+                        var whens = c.When.Select(SingleValueSql).ToList();
                         var thens = c.Then.Select(Val).ToList();
                         return @else.Select((f, i) => new Field(f.Path, "CASE" + string.Concat(whens.Select((w, k) => " WHEN " + w + " THEN " + thens[k][i].Sql)) + " ELSE " + f.Sql + " END")).ToList();
                     }
@@ -412,7 +412,7 @@ namespace SqlServerStandIn
             return Scalar(ScalarSql(e));
         }
 
-        string ScalarSql(DbExpression e)
+        private string ScalarSql(DbExpression e)
         {
             switch (e.ExpressionKind)
             {
@@ -429,7 +429,7 @@ namespace SqlServerStandIn
                         var argument = ((DbNotExpression)e).Argument;
                         if (argument.ExpressionKind == DbExpressionKind.IsEmpty)
                             return "EXISTS (" + Rel(((DbIsEmptyExpression)argument).Argument).Sql + ")";
-                        return "(NOT " + S(argument) + ")";
+                        return "(NOT " + SingleValueSql(argument) + ")";
                     }
                 case DbExpressionKind.IsEmpty:
                     return "(NOT EXISTS (" + Rel(((DbIsEmptyExpression)e).Argument).Sql + "))";
@@ -438,20 +438,20 @@ namespace SqlServerStandIn
                 case DbExpressionKind.Multiply: return Arithmetic(e, " * ");
                 case DbExpressionKind.Divide: return Arithmetic(e, " / ");
                 case DbExpressionKind.Modulo: return Arithmetic(e, " % ");
-                case DbExpressionKind.UnaryMinus: return "(-" + S(((DbArithmeticExpression)e).Arguments[0]) + ")";
+                case DbExpressionKind.UnaryMinus: return "(-" + SingleValueSql(((DbArithmeticExpression)e).Arguments[0]) + ")";
                 case DbExpressionKind.Cast:
-                    return "CAST(" + S(((DbCastExpression)e).Argument) + " AS " + PgType(e.ResultType) + ")";
+                    return "CAST(" + SingleValueSql(((DbCastExpression)e).Argument) + " AS " + PgType(e.ResultType) + ")";
                 case DbExpressionKind.Like:
                     {
                         var l = (DbLikeExpression)e;
                         // SQL Server's LIKE has no escape character unless one is given.
-                        var escape = l.Escape.ExpressionKind == DbExpressionKind.Null ? "''" : S(l.Escape);
-                        return "(CAST(" + S(l.Argument) + " AS citext) LIKE CAST(" + S(l.Pattern) + " AS citext) ESCAPE " + escape + ")";
+                        var escape = l.Escape.ExpressionKind == DbExpressionKind.Null ? "''" : SingleValueSql(l.Escape);
+                        return "(CAST(" + SingleValueSql(l.Argument) + " AS citext) LIKE CAST(" + SingleValueSql(l.Pattern) + " AS citext) ESCAPE " + escape + ")";
                     }
                 case DbExpressionKind.In:
                     {
                         var i = (DbInExpression)e;
-                        return i.List.Count == 0 ? "FALSE" : "(" + S(i.Item) + " IN (" + string.Join(", ", i.List.Select(S)) + "))";
+                        return i.List.Count == 0 ? "FALSE" : "(" + SingleValueSql(i.Item) + " IN (" + string.Join(", ", i.List.Select(SingleValueSql)) + "))";
                     }
                 case DbExpressionKind.Function:
                     return Function((DbFunctionExpression)e);
@@ -459,18 +459,18 @@ namespace SqlServerStandIn
             throw new NotSupportedException("Expression " + e.ExpressionKind);
         }
 
-        string Binary(DbExpression e, string op)
+        private string Binary(DbExpression e, string op)
         {
             var b = (DbBinaryExpression)e;
-            return "(" + S(b.Left) + op + S(b.Right) + ")";
+            return "(" + SingleValueSql(b.Left) + op + SingleValueSql(b.Right) + ")";
         }
 
-        string Arithmetic(DbExpression e, string op)
+        private string Arithmetic(DbExpression e, string op)
         {
-            return "(" + string.Join(op, ((DbArithmeticExpression)e).Arguments.Select(S)) + ")";
+            return "(" + string.Join(op, ((DbArithmeticExpression)e).Arguments.Select(SingleValueSql)) + ")";
         }
 
-        string Constant(DbConstantExpression c)
+        private string Constant(DbConstantExpression c)
         {
             if (_constantsAsParameters)
             {
@@ -495,7 +495,7 @@ namespace SqlServerStandIn
 
         #region Functions
 
-        string Function(DbFunctionExpression f)
+        private string Function(DbFunctionExpression f)
         {
             var sql = FunctionSql(f);
             // Text compares without case in SQL Server, so string results stay citext.
@@ -503,10 +503,10 @@ namespace SqlServerStandIn
             return primitive != null && primitive.PrimitiveTypeKind == PrimitiveTypeKind.String ? "CAST(" + sql + " AS citext)" : sql;
         }
 
-        string FunctionSql(DbFunctionExpression f)
+        private string FunctionSql(DbFunctionExpression f)
         {
             var function = f.Function;
-            var args = f.Arguments.Select(a => function.Name == "DATEDIFF" && a == f.Arguments[0] ? null : S(a)).ToList();
+            var args = f.Arguments.Select(a => function.Name == "DATEDIFF" && a == f.Arguments[0] ? null : SingleValueSql(a)).ToList();
             if (function.NamespaceName == "Edm")
             {
                 switch (function.Name)
@@ -520,7 +520,6 @@ namespace SqlServerStandIn
                     case "Substring": return "substr(" + args[0] + ", " + args[1] + ", " + args[2] + ")";
                     case "Left": return "left(" + args[0] + ", " + args[1] + ")";
                     case "Right": return "right(" + args[0] + ", " + args[1] + ")";
-                    case "Reverse": return "reverse(" + args[0] + ")";
                     case "ToUpper": return "upper(" + args[0] + ")";
                     case "ToLower": return "lower(" + args[0] + ")";
                     case "Trim": return "btrim(" + args[0] + ")";
@@ -534,20 +533,15 @@ namespace SqlServerStandIn
                     case "Minute":
                         return "CAST(date_part('" + function.Name.ToLowerInvariant() + "', " + args[0] + ") AS integer)";
                     case "Second": return "CAST(floor(date_part('second', " + args[0] + ")) AS integer)";
-                    case "Millisecond": return "(CAST(floor(date_part('milliseconds', " + args[0] + ")) AS integer) % 1000)";
-                    case "DayOfYear": return "CAST(date_part('doy', " + args[0] + ") AS integer)";
                     case "CurrentDateTime": return "LOCALTIMESTAMP";
                     case "CurrentUtcDateTime": return "CAST(timezone('UTC', now()) AS timestamp)";
-                    case "CurrentDateTimeOffset": return "now()";
                     case "TruncateTime": return "date_trunc('day', " + args[0] + ")";
-                    case "CreateDateTime": return "make_timestamp(" + string.Join(", ", args) + ")";
                     case "AddYears": return AddInterval(args, "1 year");
                     case "AddMonths": return AddInterval(args, "1 month");
                     case "AddDays": return AddInterval(args, "1 day");
                     case "AddHours": return AddInterval(args, "1 hour");
                     case "AddMinutes": return AddInterval(args, "1 minute");
                     case "AddSeconds": return AddInterval(args, "1 second");
-                    case "AddMilliseconds": return AddInterval(args, "1 millisecond");
                     case "DiffYears": return DateDiff("year", args[0], args[1]);
                     case "DiffMonths": return DateDiff("month", args[0], args[1]);
                     case "DiffDays": return DateDiff("day", args[0], args[1]);
@@ -560,12 +554,6 @@ namespace SqlServerStandIn
                     case "Truncate": return "CAST(trunc(CAST(" + args[0] + " AS numeric), " + args[1] + ") AS " + PgType(f.ResultType) + ")";
                     case "Floor": return "floor(" + args[0] + ")";
                     case "Ceiling": return "ceil(" + args[0] + ")";
-                    case "Power": return "power(" + args[0] + ", " + args[1] + ")";
-                    case "NewGuid": return "gen_random_uuid()";
-                    case "BitwiseAnd": return "(" + args[0] + " & " + args[1] + ")";
-                    case "BitwiseOr": return "(" + args[0] + " | " + args[1] + ")";
-                    case "BitwiseXor": return "(" + args[0] + " # " + args[1] + ")";
-                    case "BitwiseNot": return "(~" + args[0] + ")";
                 }
             }
             else if (function.NamespaceName == "SqlServer" && function.Name == "DATEDIFF")
@@ -577,13 +565,13 @@ namespace SqlServerStandIn
             throw new NotSupportedException("Function " + function.FullName);
         }
 
-        static string AddInterval(List<string> args, string unit)
+        private static string AddInterval(List<string> args, string unit)
         {
             return "(" + args[0] + " + " + args[1] + " * INTERVAL '" + unit + "')";
         }
 
         // SQL Server's DATEDIFF counts the boundaries of the date part crossed between the two values.
-        static string DateDiff(string part, string start, string end)
+        private static string DateDiff(string part, string start, string end)
         {
             switch (part.ToLowerInvariant())
             {
@@ -618,34 +606,34 @@ namespace SqlServerStandIn
 
         #region Helpers
 
-        string Alias()
+        private string Alias()
         {
             return "t" + (++_counter);
         }
 
-        static string Add(Relation r, string[] path)
+        private static string Add(Relation r, string[] path)
         {
             var name = "c" + (r.Columns.Count + 1);
             r.Columns.Add(new Column { Path = path, Name = name });
             return name;
         }
 
-        static Column Find(Relation r, string[] path)
+        private static Column Find(Relation r, string[] path)
         {
             return r.Columns.First(c => c.Path.SequenceEqual(path));
         }
 
-        static List<Field> Fields(Relation r, string alias)
+        private static List<Field> Fields(Relation r, string alias)
         {
             return r.Columns.Select(c => new Field(c.Path, alias + "." + c.Name)).ToList();
         }
 
-        static string OrderBy(string alias, List<string[]> order)
+        private static string OrderBy(string alias, List<string[]> order)
         {
             return order.Count == 0 ? string.Empty : " ORDER BY " + string.Join(", ", order.Select(o => (alias == null ? string.Empty : alias + ".") + o[0] + " " + o[1]));
         }
 
-        T In<T>(string variable, List<Field> fields, Func<T> body)
+        private T In<T>(string variable, List<Field> fields, Func<T> body)
         {
             List<Field> old;
             _variables.TryGetValue(variable, out old);
@@ -660,7 +648,7 @@ namespace SqlServerStandIn
             }
         }
 
-        void Restore(string variable, List<Field> old)
+        private void Restore(string variable, List<Field> old)
         {
             if (old == null)
                 _variables.Remove(variable);
@@ -669,7 +657,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>Leaf paths of a row, entity or complex type (a primitive type is one empty path).</summary>
-        static List<KeyValuePair<string[], TypeUsage>> Flatten(TypeUsage type, string[] prefix)
+        private static List<KeyValuePair<string[], TypeUsage>> Flatten(TypeUsage type, string[] prefix)
         {
             var result = new List<KeyValuePair<string[], TypeUsage>>();
             var structural = type.EdmType as StructuralType;

@@ -18,10 +18,10 @@ namespace SqlServerStandIn
             public Dictionary<string, Type> ByName;
         }
 
-        static readonly ConditionalWeakTable<DbCommand, Expected> _expected = new ConditionalWeakTable<DbCommand, Expected>();
+        private static readonly ConditionalWeakTable<DbCommand, Expected> _expected = new ConditionalWeakTable<DbCommand, Expected>();
 
         // String literals and quoted names are kept as they are; only [name] outside them changes.
-        static readonly Regex _tokens = new Regex(@"'(?:[^']|'')*'|""(?:[^""]|"""")*""|\[([^\]]*)\]");
+        private static readonly Regex _tokens = new Regex(@"'(?:[^']|'')*'|""(?:[^""]|"""")*""|\[([^\]]*)\]");
 
         internal static void Expect(DbCommand command, Expected expected)
         {
@@ -33,7 +33,7 @@ namespace SqlServerStandIn
             return _tokens.Replace(sql, m => m.Groups[1].Success ? SqlGenerator.Quote(m.Groups[1].Value) : m.Value);
         }
 
-        static void Translate(DbCommand command)
+        private static void Translate(DbCommand command)
         {
             Expected expected;
             if (!_expected.TryGetValue(command, out expected))

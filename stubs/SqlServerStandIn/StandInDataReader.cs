@@ -9,10 +9,10 @@ namespace SqlServerStandIn
 {
     internal sealed class StandInDataReader : DbDataReader
     {
-        readonly DbDataReader _reader;
-        readonly StandInCommandInterceptor.Expected _expected;
-        Type[] _types;
-        int _rows;
+        private readonly DbDataReader _reader;
+        private readonly StandInCommandInterceptor.Expected _expected;
+        private Type[] _types;
+        private int _rows;
 
         public StandInDataReader(DbDataReader reader, StandInCommandInterceptor.Expected expected)
         {
@@ -20,7 +20,7 @@ namespace SqlServerStandIn
             _expected = expected;
         }
 
-        Type ExpectedType(int ordinal)
+        private Type ExpectedType(int ordinal)
         {
             if (_types == null)
             {

@@ -2,7 +2,6 @@
 // keeps SQL Server's provider manifest, so the SSDL stays as written for SQL Server, and runs the
 // commands and the schema on PostgreSQL through Npgsql.
 using System;
-using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Entity.Core.Common;
 using System.Data.Entity.Core.Common.CommandTrees;
@@ -20,7 +19,7 @@ namespace SqlServerStandIn
     {
         public static readonly StandInProviderServices Instance = new StandInProviderServices();
 
-        const string StoreTypeProperty = "http://schemas.microsoft.com/ado/2007/12/edm/EntityStoreSchemaGenerator:Type";
+        private const string StoreTypeProperty = "http://schemas.microsoft.com/ado/2007/12/edm/EntityStoreSchemaGenerator:Type";
 
         protected override DbCommandDefinition CreateDbCommandDefinition(DbProviderManifest providerManifest, DbCommandTree commandTree)
         {
@@ -33,7 +32,7 @@ namespace SqlServerStandIn
             return new CommandDefinition(command, expected);
         }
 
-        sealed class CommandDefinition : DbCommandDefinition
+        private sealed class CommandDefinition : DbCommandDefinition
         {
             public CommandDefinition(DbCommand prototype, StandInCommandInterceptor.Expected expected)
                 : base(prototype, p =>
@@ -91,7 +90,7 @@ namespace SqlServerStandIn
             return script.ToString();
         }
 
-        static string Column(EdmProperty property)
+        private static string Column(EdmProperty property)
         {
             var type = SqlGenerator.PgType(property.TypeUsage);
             var column = SqlGenerator.Quote(property.Name) + " " + type + (property.Nullable ? string.Empty : " NOT NULL");
@@ -104,35 +103,6 @@ namespace SqlServerStandIn
             if (property.StoreGeneratedPattern == StoreGeneratedPattern.Computed && type == "bytea")
                 return column + " DEFAULT '\\x0000000000000001'";
             return column;
-        }
-
-        protected override void DbCreateDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
-        {
-            var database = new NpgsqlConnectionStringBuilder(connection.ConnectionString).Database;
-            Execute(Maintenance(connection), "CREATE DATABASE " + SqlGenerator.Quote(database, false));
-            Execute(connection.ConnectionString, DbCreateDatabaseScript("2008", storeItemCollection));
-        }
-
-        protected override bool DbDatabaseExists(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
-        {
-            using (var maintenance = new NpgsqlConnection(Maintenance(connection)))
-            using (var command = new NpgsqlCommand("SELECT count(*) FROM pg_database WHERE datname = @name", maintenance))
-            {
-                maintenance.Open();
-                command.Parameters.AddWithValue("name", new NpgsqlConnectionStringBuilder(connection.ConnectionString).Database);
-                return (long)command.ExecuteScalar() > 0;
-            }
-        }
-
-        protected override void DbDeleteDatabase(DbConnection connection, int? commandTimeout, StoreItemCollection storeItemCollection)
-        {
-            NpgsqlConnection.ClearAllPools();
-            Execute(Maintenance(connection), "DROP DATABASE IF EXISTS " + SqlGenerator.Quote(new NpgsqlConnectionStringBuilder(connection.ConnectionString).Database, false) + " WITH (FORCE)");
-        }
-
-        static string Maintenance(DbConnection connection)
-        {
-            return new NpgsqlConnectionStringBuilder(connection.ConnectionString) { Database = "postgres", Pooling = false }.ConnectionString;
         }
 
         /// <summary>

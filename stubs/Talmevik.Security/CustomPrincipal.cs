@@ -51,8 +51,8 @@ namespace Talmevik.Security.Principal
 
         public string Name { get; private set; }
 
-        public Guid UserID { get; set; }
+        public Guid UserID { get; private set; }
 
-        public Guid? RefGUID { get; set; }
+        public Guid? RefGUID { get; private set; }
     }
 }

@@ -195,13 +195,11 @@ namespace Talmevik.Security.Data.DAL
         public Guid userGUID
         {
             get { return UserGUID; }
-            set { UserGUID = value; }
         }
 
         public string Name
         {
             get { return UserName; }
-            set { UserName = value; }
         }
 
         internal bool HasRight(string rightName)
@@ -216,9 +214,9 @@ namespace Talmevik.Security.Data.DAL
 
         #region ILinkingAuditable
         // The users table keeps no audit stamps; these live in memory while the user is linked.
-        public Guid RecordCreatedGUID { get; set; }
-        public Guid? UpdatedGUID { get; set; }
-        public Guid? DeletedGUID { get; set; }
+        public Guid RecordCreatedGUID { get; }
+        public Guid? UpdatedGUID { get; }
+        public Guid? DeletedGUID { get; }
         public Guid? LinkedCreatedGUID { get; set; }
         public Guid? LinkedUpdatedGUID { get; set; }
         public Guid? LinkedDeletedGUID { get; set; }

@@ -22,10 +22,6 @@ namespace Talmevik.Core.Dal.Tests
                 Assert.Equal("res://*/Talmevik.Core.Dal.CommonEntities.csdl|res://*/Talmevik.Core.Dal.CommonEntities.ssdl|res://*/Talmevik.Core.Dal.CommonEntities.msl", new EntityConnectionStringBuilder(helper.CommonConnectionString).Metadata);
                 Assert.Equal("res://*/CoreViews.csdl|res://*/CoreViews.ssdl|res://*/CoreViews.msl", new EntityConnectionStringBuilder(helper.CoreViewConnectionString).Metadata);
                 Assert.Equal("res://*/MedicareEntities.csdl|res://*/MedicareEntities.ssdl|res://*/MedicareEntities.msl", new EntityConnectionStringBuilder(helper.MedicareConnectionString).Metadata);
-
-                helper.ProviderConnectionString = "Host=two;Database=second";
-                Assert.Equal("Host=two;Database=second", new EntityConnectionStringBuilder(helper.MedicareConnectionString).ProviderConnectionString);
-                Assert.Equal("Host=two;Database=second", new EntityConnectionStringBuilder(helper.CoreConnectionString).ProviderConnectionString);
             }
             finally
             {

@@ -108,6 +108,8 @@ namespace Talmevik.Core.Dal.Tests
             doctorController.Save();
             Assert.NotNull(doctor.PracnetContactGuid);
             Assert.All(doctor.Locations, l => Assert.Equal(new object[] { "A", linkedUser, true }, new object[] { l.LinkCode, l.LinkedCreatedGUID, l.PracnetDoctorLocationGuid.HasValue }));
+            var locationViews = CoreLinkingAdapter.GetLinkingDoctorLocationViews(doctor.Locations.Select(l => l.LocationGUID).ToList());
+            Assert.Equal(doctor.Locations.Select(l => l.PracnetDoctorLocationGuid).OrderBy(g => g), locationViews.Select(v => v.LinkedWithLocationGuid).OrderBy(g => g));
 
             var right = new DoctorPatientRight { PatientGuid = patient.ContactGUID, UserGuid = _database.User.UserGUID };
             CoreLinkingAdapter.UpdatePracnetUserPatient(right, true);
@@ -158,10 +160,22 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new object[] { "U", linkedUser, true }, new object[] { template.LinkCode, template.LinkedCreatedGUID, template.LinkedEmailSmsTemplateGuid.HasValue });
 
             CoreLinkingAdapter.UpdateMedinetEmailSmsSettings("sms-user", "", false, "", "", false, "", "", "", "mail.example", 25, "desk@example", "", "Clinic", "", "Desk", true, false, true, 10);
-            Assert.Contains("emailServer = mail.example", LinkingStore.Records<object>("EmailSmsSettings").Single().ToString());
-            var visitPatient = Guid.NewGuid();
+            var settings = LinkingStore.Records<object>("EmailSmsSettings").Single();
+            Assert.Equal(new object[] { "sms-user", "mail.example", 25, "desk@example", "Clinic", "Desk", true, false, true, 10 },
+                new[] { "smsUserName", "emailServer", "emailServerPort", "emailSender", "emailTitle", "displayEmailSender", "emailUseSSL", "emailUseDefaultCredentials", "emailShowOnMainScreen", "maxSizeOfAttach" }.Select(f => Sent(settings, f)));
+            Guid visitPatient = Guid.NewGuid(), emptyVisitPatient = Guid.NewGuid();
             CoreLinkingAdapter.UpdatePracnetFinalizeVisit("23", null, "Review in a week", visitPatient, linkedUser);
-            Assert.Contains(LinkingStore.Records<object>("FinalizeVisit"), v => v.ToString().Contains("medinetPatientGuid = " + visitPatient));
+            CoreLinkingAdapter.UpdatePracnetFinalizeVisit("", null, "", emptyVisitPatient, linkedUser);
+            var visits = LinkingStore.Records<object>("FinalizeVisit");
+            var visit = visits.Single(v => visitPatient.Equals(Sent(v, "medinetPatientGuid")));
+            Assert.Equal(new object[] { "23", null, "Review in a week", linkedUser }, new[] { "addedItems", "accountTypeGuid", "comment", "linkedCreatedGUID" }.Select(f => Sent(visit, f)));
+            Assert.DoesNotContain(visits, v => emptyVisitPatient.Equals(Sent(v, "medinetPatientGuid")));
+        }
+
+        // A field of a record as the linking stand-in received it.
+        static object Sent(object record, string field)
+        {
+            return record.GetType().GetProperty(field).GetValue(record, null);
         }
 
         [Fact]
@@ -181,24 +195,20 @@ namespace Talmevik.Core.Dal.Tests
         [Fact]
         public void AdapterReadsAnswerOnlyWhenLinked()
         {
-            var doctor = Guid.NewGuid();
-            LinkingStore.Keep("WaitingRoom", Guid.NewGuid(), new LinkingWaitingRoomView { DoctorContactGuid = doctor, ServiceGuid = Guid.NewGuid(), Surname = "Lovelace", UR_NO = 7, InvoiceNum = 70 });
-            LinkingStore.Keep("WaitingRoom", Guid.NewGuid(), new LinkingWaitingRoomView { DoctorContactGuid = doctor, ServiceGuid = Guid.NewGuid(), Surname = "Babbage", UR_NO = 8 });
-            LinkingStore.Keep("WaitingRoom", Guid.NewGuid(), new LinkingWaitingRoomView { DoctorContactGuid = Guid.NewGuid(), Surname = "Other" });
+            // The linked system's own waiting room and item list, which its users fill.
+            Guid doctor = Guid.NewGuid(), service = Guid.NewGuid(), patient = Guid.NewGuid();
+            LinkingStore.Keep("WaitingRoom", service, new LinkingWaitingRoomView { DoctorContactGuid = doctor, ServiceGuid = service, Surname = "Lovelace", Firstname = "Ada", UR_NO = 7, InvoiceNum = 70, MedinetPatientGUID = patient });
             LinkingStore.Keep("MedicareItem", "23", new LinkingMedicareItemView { ItemNum = "23", Description = "Level B" });
-            LinkingStore.Keep("MedicareItem", "36", new LinkingMedicareItemView { ItemNum = "36", Description = "Level C" });
 
             Link(true, false);
             Assert.Null(CoreLinkingAdapter.GetPracnetWaitingRoomViews(doctor));
             Assert.Null(CoreLinkingAdapter.GetPracnetMedicareItemView());
 
             Link(true, true);
-            var waiting = CoreLinkingAdapter.GetPracnetWaitingRoomViews(doctor).OrderBy(w => w.PatientNum).ToList();
-            Assert.Equal(new[] { "Lovelace", "Babbage" }, waiting.Select(w => w.Surname));
-            Assert.Equal(70, waiting[0].VisitNum);
-            var items = CoreLinkingAdapter.GetPracnetMedicareItemView();
-            Assert.Equal("Level B", items.Single(i => i.ItemNum == "23").Description);
-            Assert.Equal(2, items.Count(i => i.ItemNum == "23" || i.ItemNum == "36"));
+            var waiting = CoreLinkingAdapter.GetPracnetWaitingRoomViews(doctor).Single();
+            Assert.Equal(new object[] { service, "Lovelace", "Ada", "Ada", 7, 70, patient, "" },
+                new object[] { waiting.ServiceGUID, waiting.Surname, waiting.Firstname, waiting.First_name, waiting.PatientNum, waiting.VisitNum, waiting.MedinetPatientGUID, waiting.PatientType });
+            Assert.Equal("Level B", CoreLinkingAdapter.GetPracnetMedicareItemView().Single(i => i.ItemNum == "23").Description);
         }
 
         [Fact]

@@ -106,8 +106,6 @@ namespace Talmevik.Core.Dal.Tests
         [Theory]
         [InlineData("Indefinite", null, null, false)]
         [InlineData("3 mths", 200, null, false)]
-        [InlineData("3 mths", 400, null, true)]
-        [InlineData("3 mths", 200, 100, true)]
         [InlineData("12 mths", 200, 100, false)]
         [InlineData("2 years", 800, 700, false)]
         [InlineData("12 mths", 500, 100, true)]

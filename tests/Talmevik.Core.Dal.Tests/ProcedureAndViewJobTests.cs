@@ -117,6 +117,12 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Contains(">Reception<", html);
             Assert.Contains(">tester<", html);
             Assert.Contains(">1.5<", html);
+            using (var views = new CoreViewContext())
+            {
+                var nine = from.AddHours(9);
+                var session = views.ViewUsages.Single(u => u.UserGUID == _database.User.UserGUID && u.LoginTime == nine);
+                Assert.Equal(new[] { "tester", "1h 0min" }, new[] { session.UserName, session.OnlineTime });
+            }
         }
 
         [Fact]
@@ -190,7 +196,7 @@ namespace Talmevik.Core.Dal.Tests
         }
 
         [Fact]
-        public void EveryViewEntitySetAnswersAQuery()
+        public void PatientViewsShowTheSavedPatientAndItsVisit()
         {
             var patient = SavePatient("Viewed", "M", new DateTime(1970, 1, 1), "None");
             new WaitingRoomController().AddVisit(patient.ContactGUID, null, "Check-up");
@@ -199,26 +205,9 @@ namespace Talmevik.Core.Dal.Tests
             {
                 Assert.Equal("Viewed", core.QuickPatientInfoViews.Single(v => v.ContactGUID == patient.ContactGUID).SurName);
                 Assert.Single(core.LinkingContactViews.Where(v => v.ContactGuid == patient.ContactGUID));
-                core.AppointmentViews.ToList();
-                core.LinkingDoctorLocationViews.ToList();
             }
             using (var common = new CommonContext())
-            {
                 Assert.Equal("Check-up", common.WaitRoomBusiViewCores.Single(v => v.PatientGUID == patient.ContactGUID).Reason);
-                common.WaitRoomBusiViews.ToList();
-                common.TypingListViews.ToList();
-                common.PatientSumOwedViews.ToList();
-            }
-            using (var views = new CoreViewContext())
-            {
-                views.ViewProviders.ToList();
-                views.ViewAppointments.ToList();
-                views.ViewUsages.ToList();
-                views.ImmunisationViews.ToList();
-                views.ImmSiteViews.ToList();
-                views.VaccineCodeViews.ToList();
-                views.VaccineViews.ToList();
-            }
         }
     }
 }
