@@ -88,9 +88,9 @@ namespace Talmevik.Core.Dal.Controllers
             else
             {
                 _contact = this.CreateNewContact();
-                // A new contact starts with the current user's id as its ContactGUID, and it is
+                // A new contact starts with a freshly generated ContactGUID, and it is
                 // added to the context straight away so Save sees it as Added.
-                _contact.ContactGUID = GlobalInfo.UserInfo.UserID;
+                _contact.ContactGUID = Guid.NewGuid();
                 _contact.OtherInfo = new ContactEx();
                 this.CTX.AddToContacts(_contact);
             }
