@@ -260,6 +260,8 @@ namespace Talmevik.Core.Dal.Controllers
             Date = DateTime.Now;
             Providers = null;
             Locations = null;
+            ProviderGUID = null;
+            BusinessAddressGUID = null;
             PatientFirstName = null;
             PatientSurName = null;
             ArriveStart = null;
