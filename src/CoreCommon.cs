@@ -126,9 +126,9 @@ namespace Talmevik.Core.Dal {
             get {
                 if( _ctxCore != null ) {
                     try {
-                        // Any state other than Closed, including Open, is cycled through Close and
-                        // Open, so every read of this property reopens the connection.
-                        if (_ctxCore.Connection.State != ConnectionState.Closed) {
+                        // An Open connection is left as it is; only Broken is cycled through Close
+                        // and Open.
+                        if (_ctxCore.Connection.State == ConnectionState.Broken) {
                             _ctxCore.Connection.Close();
                             _ctxCore.Connection.Open();
                         }
@@ -153,7 +153,7 @@ namespace Talmevik.Core.Dal {
             get {
                 if( _ctxCommon != null ) {
                     try {
-                        // Unlike CoreContext, an Open connection is left as it is; only Broken is
+                        // As in CoreContext, an Open connection is left as it is; only Broken is
                         // cycled and Closed is opened.
                         if( _ctxCommon.Connection.State == ConnectionState.Broken ) {
                             _ctxCommon.Connection.Close();
@@ -1045,9 +1045,9 @@ namespace Talmevik.Core.Dal {
         public int? GetDoctorOldIDByGuid( Guid? guid ) {
             ObjectQuery<Staff> query = CoreContext.Contacts.OfType<Staff>().Where( c => c.ContactGUID == guid ) as ObjectQuery<Staff>;
             query.MergeOption = MergeOption.NoTracking;
-            // Throws when no staff has that GUID, since FirstOrDefault returns null before OldID
-            // is read.
-            return query.FirstOrDefault().OldID;
+            // Returns null when no staff has that GUID.
+            Staff staff = query.FirstOrDefault();
+            return staff != null ? staff.OldID : ( int? )null;
         }
 
         public string GetDoctorFavoriteItemsByGuid( Guid guid ) {
