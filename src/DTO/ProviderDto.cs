@@ -14,7 +14,8 @@ namespace Talmevik.Core.Dal.DTO
         private static List<ProviderDto> _internalProviders;
         /// <summary>
         /// When set, the next read of Providers or InternalProviders reloads from the database.
-        /// Either getter clears it, so the list read second keeps its old cache.
+        /// Either getter clears it, and the getter that reloads for it drops the other cached list,
+        /// so that list reloads on its next read.
         /// </summary>
         public static bool NeedToRefreshProviders;
         public Guid Id { get; set; }
@@ -107,6 +108,8 @@ namespace Talmevik.Core.Dal.DTO
                     using (var dbContext = new CoreViewContext())
                     {
                         _providers = BuildProviderFromQuery(dbContext.ViewProviders.Where(loc => loc.BusinessAddressGUID != null));
+                        if (NeedToRefreshProviders)
+                            _internalProviders = null;
                         NeedToRefreshProviders = false;
                     }
 
@@ -126,6 +129,8 @@ namespace Talmevik.Core.Dal.DTO
                         // Only rows whose ClinicStaff is true count as internal. A null
                         // ClinicStaff is left out.
                         _internalProviders = BuildProviderFromQuery(dbContext.ViewProviders.Where(loc => loc.BusinessAddressGUID != null && loc.ClinicStaff.HasValue && loc.ClinicStaff.Value));
+                        if (NeedToRefreshProviders)
+                            _providers = null;
                         NeedToRefreshProviders = false;
                     }
 
