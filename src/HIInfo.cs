@@ -178,9 +178,15 @@ namespace Talmevik.Core.Dal
 
         public override int GetHashCode()
         {
-            // The hash comes from the base object, not from the fields Equals compares, so two
-            // equal HIInfo instances can hash differently in dictionaries and sets.
-            return base.GetHashCode();
+            // The hash comes from the same fields Equals compares.
+            unchecked
+            {
+                int hash = 17;
+                hash = hash * 31 + (this.IHINumber == null ? 0 : this.IHINumber.GetHashCode());
+                hash = hash * 31 + (this.IHINumberStatus == null ? 0 : this.IHINumberStatus.GetHashCode());
+                hash = hash * 31 + (this.IHIRecordStatus == null ? 0 : this.IHIRecordStatus.GetHashCode());
+                return hash;
+            }
         }
 
         public override string ToString()
