@@ -130,7 +130,8 @@ namespace Talmevik.Core.Dal
                 return;
             var userDefTemplate = this.GetDefaultTemplate();
             // The user's chosen default is carried over before items are migrated.
-            defaultLayoutCollection.SetDefaultTemplate(userDefTemplate.Name);
+            if (userDefTemplate != null)
+                defaultLayoutCollection.SetDefaultTemplate(userDefTemplate.Name);
             foreach (LayoutTemplate template in defaultLayoutCollection.Templates)
             {
                 LayoutTemplate userTemplate = this.GetTemplate(template.Name);
