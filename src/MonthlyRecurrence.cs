@@ -94,7 +94,7 @@ namespace Talmevik.Core.Dal
 
         /// <summary>
         /// Returns null when the template is null. Otherwise the template is marked soft-deleted
-        /// after generation, because the generated series takes its place.
+        /// when a series is generated, because the generated series takes its place.
         /// </summary>
         protected override List<Appointment> GenerateByOccurence(Appointment template, int every, int occurences)
         {
@@ -115,8 +115,11 @@ namespace Talmevik.Core.Dal
                 list = GenerateWeekthAndDayOfWeekType(template, every, occurences);
 
 
-            template.DeletedDate = DateTime.Now;
-            template.DeletedGUID = GlobalInfo.GetUserGuid();
+            if (list != null && list.Count > 0)
+            {
+                template.DeletedDate = DateTime.Now;
+                template.DeletedGUID = GlobalInfo.GetUserGuid();
+            }
             return list;
         }
 
@@ -252,8 +255,11 @@ namespace Talmevik.Core.Dal
                 list = GenerateWeekthAndDayOfWeekType(template, every, endDateTime: endDate);
 
 
-            template.DeletedDate = DateTime.Now;
-            template.DeletedGUID = GlobalInfo.GetUserGuid();
+            if (list != null && list.Count > 0)
+            {
+                template.DeletedDate = DateTime.Now;
+                template.DeletedGUID = GlobalInfo.GetUserGuid();
+            }
             return list;
         }
 
