@@ -237,7 +237,7 @@ namespace Talmevik.Core.Dal
                     // the Result contains it.
                     if (_reminderFilter.Reason.Contains(","))
                     {
-                        query = query.Where(r => _reminderFilter.Reason.ToUpper().Contains(r.Result.TrimEnd(new char[] { }).ToUpper()));
+                        query = query.Where(r => r.Result != null && _reminderFilter.Reason.ToUpper().Contains(r.Result.TrimEnd(new char[] { }).ToUpper()));
                     }
                     else
                     {
@@ -297,7 +297,7 @@ namespace Talmevik.Core.Dal
 
         /// <summary>
         /// Adds the recall, links it to the patient and saves it. A patient ID that does not exist
-        /// throws, leaving the new recall added to the context but not saved.
+        /// throws, and the new recall is removed from the context without being saved.
         /// </summary>
         public RecallObj NewRecall(Guid patID, string providerNum, DateTime recallDate1,DateTime? apptDate)
         {
@@ -314,6 +314,7 @@ namespace Talmevik.Core.Dal
             }
             else
             {
+                this.Detach(rec);
                 throw new Exception("PatientID is not exist");
             }
             // A provider number that is not empty sets ProviderNum and, when that provider's
@@ -350,6 +351,7 @@ namespace Talmevik.Core.Dal
             }
             else
             {
+                this.Detach(rec);
                 throw new Exception("PatientID is not exist");
             }
             if (providerNum != null && providerNum != string.Empty)
@@ -389,6 +391,7 @@ namespace Talmevik.Core.Dal
                 }
                 else
                 {
+                    this.Detach(rec);
                     throw new Exception("PatientID is not exist");
                 }
                 if (providerNum != null && providerNum != string.Empty)
