@@ -53,6 +53,7 @@ namespace Talmevik.Core.Dal
                 // null rather than rejected; the non-key string properties of this class all
                 // follow the same rule.
                 _ProviderNum = StructuralObject.SetValidValue(value, true);
+                _doctor = null;
                 this.ReportPropertyChanged("ProviderNum");
             }
         }
@@ -571,9 +572,9 @@ namespace Talmevik.Core.Dal
                 // still triggers the lookup.
                 if (this.ProviderNum != null)
                 {
-                    // The first non-null lookup result is cached in _doctor, so changing
-                    // ProviderNum afterwards still returns the earlier doctor. A null result is
-                    // not cached and is looked up again on the next read.
+                    // The first non-null lookup result is cached in _doctor until ProviderNum is
+                    // set again. A null result is not cached and is looked up again on the next
+                    // read.
                     if (_doctor != null)
                     {
                         return _doctor;
