@@ -246,7 +246,7 @@ namespace Talmevik.Core.Dal
                         // and "Check".
                         query =
                             query.Where(
-                                r => _reminderFilter.Reason.ToUpper().Contains(r.Reason.TrimEnd(new char[] {}).ToUpper()));
+                                r => r.Reason != null && _reminderFilter.Reason.ToUpper().Contains(r.Reason.TrimEnd(new char[] {}).ToUpper()));
                     }
                     else
                     {
@@ -319,7 +319,7 @@ namespace Talmevik.Core.Dal
         {
             var reminder = new Reminder();
             // The reminder is added to the context before the patient lookup. If the lookup
-            // throws, the reminder stays pending in this context.
+            // throws, the reminder is detached from this context first.
             AddToReminders(reminder);
             reminder.CreatedDate = DateTime.Now;
             reminder.RevisitDate = revisitDate1;
@@ -334,6 +334,7 @@ namespace Talmevik.Core.Dal
             }
             else
             {
+                Detach(reminder);
                 throw new Exception("PatientID is not exist");
             }
 
@@ -384,6 +385,7 @@ namespace Talmevik.Core.Dal
             }
             else
             {
+                Detach(reminder);
                 throw new Exception("PatientID is not exist");
             }
 
@@ -534,6 +536,7 @@ namespace Talmevik.Core.Dal
                 }
                 else
                 {
+                    Detach(reminder);
                     throw new Exception("PatientID is not exist");
                 }
 
