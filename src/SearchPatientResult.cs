@@ -876,7 +876,7 @@ namespace Talmevik.Core.Dal
                 // rather than "Robert Smith"; an empty PreferredName falls back to FirstName. Trim
                 // removes the leading space when the first name is also missing.
                 return
-                    string.Format("{1} {0}", string.IsNullOrEmpty(PreferredName) ? (FirstName ?? string.Empty) : PreferredName,
+                    string.Format("{0} {1}", string.IsNullOrEmpty(PreferredName) ? (FirstName ?? string.Empty) : PreferredName,
                         SurName ?? String.Empty).Trim();
             }
         }
