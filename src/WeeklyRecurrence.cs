@@ -48,10 +48,10 @@ namespace Talmevik.Core.Dal
 		{
 			get
 			{
-				List<DayOfWeek> days = null;
-				// Split on an empty string returns one empty element, so Enum.Parse then throws
-				// rather than returning an empty list.
-				string[] daysstr = WeekDays.Split(',');
+				List<DayOfWeek> days = new List<DayOfWeek>();
+				// A null or empty WeekDays gives an empty list rather than being split, since
+				// Split on an empty string returns one empty element that Enum.Parse rejects.
+				string[] daysstr = string.IsNullOrEmpty(WeekDays) ? new string[0] : WeekDays.Split(',');
 				if (daysstr.Length > 0)
 				{
 					days = new List<DayOfWeek>();
@@ -156,8 +156,10 @@ namespace Talmevik.Core.Dal
 					// This break assumes DayOfWeeks is in ascending order, so that all later days
 					// are also past endDate.
 					if (newDate > endDate) break;
-					// Dates before UpdatedDate are skipped. Unlike GenerateByOccurence, days
-					// earlier in the template's week can still be produced here.
+					// The template's own date and days before it are skipped, since the template
+					// already is that booking.
+					if (newDate <= template.Start.Date) continue;
+					// Dates before UpdatedDate are skipped.
 					if (UpdatedDate != null && newDate.Date < UpdatedDate.Value.Date) continue;
 					Appointment newAppointment = NewFromTemplate(template, diffOffSet + (byte)wd);
 					result.Add(newAppointment);
