@@ -359,7 +359,7 @@ namespace Talmevik.Core.Dal
         /// </summary>
         partial void OnStaffGUIDChanged()
         {
-            OnPropertyChanging("Private");
+            OnPropertyChanged("Private");
         }
     
         #region ILinkingAuditable Members
