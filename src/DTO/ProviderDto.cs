@@ -68,7 +68,7 @@ namespace Talmevik.Core.Dal.DTO
         }
         
         /// <summary>
-        /// Providers are equal when their Ids match. GetHashCode is not overridden to match.
+        /// Providers are equal when their Ids match, and GetHashCode comes from the Id to match.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -77,6 +77,11 @@ namespace Talmevik.Core.Dal.DTO
                 return false;
 
             return Id == other.Id;
+        }
+
+        public override int GetHashCode()
+        {
+            return Id.GetHashCode();
         }
 
         public static List<ProviderDto> GetProviders(Guid businessAddressGUID)
