@@ -255,6 +255,11 @@ namespace Talmevik.Core.Dal.Tests
             controller.Note = null;
             controller.Date = DateTime.Today.AddDays(-1);
             Assert.Equal(new[] { "yesterday" }, notes());
+            controller.ProviderGUID = Guid.NewGuid();
+            controller.BusinessAddressGUID = Guid.NewGuid();
+            controller.Reset();
+            controller.PatientSurName = "Filterroom";
+            Assert.Equal(new[] { "early" }, notes());
         }
 
         [Fact]

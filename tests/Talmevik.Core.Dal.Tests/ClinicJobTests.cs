@@ -115,6 +115,9 @@ namespace Talmevik.Core.Dal.Tests
             var byPatient = new ReminderController { Filter = new ReminderFilter { PatientID = zed.ContactGUID } };
             byPatient.LoadAllData();
             Assert.Equal(2, new ReminderBindingList(byPatient).Count);
+            SaveReminder(controller, zed, new DateTime(2031, 5, 8), null);
+            controller.Filter = new ReminderFilter { SurName = "filter", Reason = "CHECKUP,XRAY" };
+            Assert.Equal(new[] { "Checkup", "Xray " }, controller.ReminderList.Select(r => r.Reason).OrderBy(r => r));
         }
 
         [Fact]
@@ -139,11 +142,22 @@ namespace Talmevik.Core.Dal.Tests
         [Fact]
         public void NewReminderOrRecallForAnUnknownPatientThrows()
         {
-            var reminder = Assert.Throws<Exception>(() => new ReminderController().NewReminder(Guid.NewGuid(), null, DateTime.Today, "Flu"));
-            var recall = Assert.Throws<Exception>(() => new RecallController().NewRecallFromOutside(-5, null, DateTime.Today, null));
+            var reminders = new ReminderController();
+            var recalls = new RecallController();
+            var reminder = Assert.Throws<Exception>(() => reminders.NewReminder(Guid.NewGuid(), null, DateTime.Today, "Flu"));
+            var recall = Assert.Throws<Exception>(() => recalls.NewRecallFromOutside(-5, null, DateTime.Today, null));
 
             Assert.Equal("PatientID is not exist", reminder.Message);
             Assert.Equal("PatientID is not exist", recall.Message);
+            // The refused one is not saved with the next.
+            var patient = SavePatient("Una", "Known");
+            reminders.NewReminder(patient.ContactGUID, null, DateTime.Today, "Flu");
+            recalls.NewRecall(patient.ContactGUID, null, DateTime.Today, null);
+            using (var core = new CoreContext())
+            {
+                Assert.Empty(core.Reminders.Where(r => r.PatientGUID == null));
+                Assert.Empty(core.RecallObjs.Where(r => r.PatientGUID == null));
+            }
         }
 
         [Fact]
@@ -234,6 +248,9 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { "Ears", "Eyes" }, LoadResults(new ReminderFilter { SurName = "filterrecall", DueTo = new DateTime(2032, 2, 10) }));
             Assert.Equal(new[] { "Ears", "Nose" }, LoadResults(new ReminderFilter { SurName = "filterrecall", Reason = "NOSE,EARS" }));
             Assert.Equal(new[] { "Ears" }, LoadResults(new ReminderFilter { SurName = "filterrecall", ReturnFrom = new DateTime(2032, 2, 20), ReturnTo = new DateTime(2032, 2, 20) }));
+            SaveRecall(controller, patient, null, "8801", new DateTime(2032, 5, 10));
+            controller.Filter = new ReminderFilter { SurName = "filterrecall", Reason = "NOSE,EARS" };
+            Assert.Equal(new[] { "Ears", "Nose" }, controller.RecallList.Select(r => r.Result).OrderBy(r => r));
         }
 
         // J26

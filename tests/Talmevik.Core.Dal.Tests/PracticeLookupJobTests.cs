@@ -63,6 +63,7 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal("Watson, John", common.GetLocationByGUID(practice.Location.LocationGUID).DoctorName);
             Assert.Equal("2426621B", common.GetProviderNumByBusinessDocGUID(doctor, practice.Business.BusinessGUID));
             Assert.Equal(doctor, common.GetAllStaff(false, practice.South.GUID).Single().ContactGUID);
+            Assert.Null(common.GetDoctorOldIDByGuid(Guid.NewGuid()));
             Assert.Empty(common.GetAllStaff(false, practice.North.GUID));
 
             var provider = ProviderDto.GetProviders(practice.South.GUID).Single();

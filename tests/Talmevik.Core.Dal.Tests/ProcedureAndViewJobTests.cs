@@ -48,6 +48,10 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { match.ContactGUID }, found.Select(p => p.ContactGUID));
             Assert.Equal("O'Smith", found[0].SurName);
             Assert.Equal(0, found[0].Type);
+            // A search not read yet stays open while CoreContext is read.
+            var unread = CoreCommon.Instance.DoSearch(criteria);
+            Assert.NotNull(CoreCommon.Instance.CoreContext);
+            Assert.Equal(match.ContactGUID, unread.Single().ContactGUID);
         }
 
         // The billing part of the program fills the services table.

@@ -30,6 +30,16 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { 4, 8, 11 }.Select(d => new DateTime(2024, 7, d, 9, 0, 0)), apps.Select(a => a.Start));
             Assert.All(apps, a => Assert.Equal(new DateTime(2024, 7, a.Start.Day, 9, 30, 0), a.End));
             Assert.All(apps, a => Assert.Equal(recurrence.RecurrenceGUID, a.RecurrenceGUID));
+
+            // By end date from Thursday 4 July: nothing before the template and no second copy of it.
+            recurrence.NumOfOccrrence = null;
+            recurrence.ToDate = new DateTime(2024, 7, 15);
+            recurrence.AppTemplate = NewTemplate(new DateTime(2024, 7, 4, 9, 0, 0));
+            Assert.Equal(new[] { 8, 11, 15 }, recurrence.GenerateApps().Select(a => a.Start.Day));
+            var noDays = WeeklyRecurrence.CreateWeeklyRecurrence(new DateTime(2024, 7, 1), Guid.NewGuid());
+            noDays.NumOfOccrrence = 2;
+            noDays.AppTemplate = NewTemplate(new DateTime(2024, 7, 1, 9, 0, 0));
+            Assert.Empty(noDays.GenerateApps());
         }
 
         [Theory]
@@ -56,6 +66,22 @@ namespace Talmevik.Core.Dal.Tests
             var date = MonthlyRecurrence.GetDateTimeByWeekthAndDayOfWeek(new DateTime(2024, 7, 10), weekth, (int)day, last);
 
             Assert.Equal(expectedDay, date.HasValue ? date.Value.Day : (int?)null);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void MonthlyRecurrenceThatBooksNothingKeepsItsTemplate(bool byCount)
+        {
+            var recurrence = MonthlyRecurrence.CreateMonthlyRecurrence(new DateTime(2024, 7, 1), Guid.NewGuid());
+            recurrence.WeekOfMonth = 1;
+            recurrence.NumOfOccrrence = byCount ? 2 : (int?)null;
+            recurrence.ToDate = byCount ? (DateTime?)null : new DateTime(2024, 12, 31);
+            var template = NewTemplate(new DateTime(2024, 7, 1, 9, 0, 0));
+            recurrence.AppTemplate = template;
+
+            Assert.Empty(recurrence.GenerateApps());
+            Assert.Null(template.DeletedDate);
         }
 
         static AppointmentSchedule NewSchedule(eScheduleType type)
@@ -171,6 +197,14 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { "Print", "Export" }, file.SubLayoutItems.Select(i => i.Key));
             Assert.False(file.GetSubItem("Print").Visible);
             Assert.Same(file, file.GetSubItem("Export").ParentLayout);
+
+            var withoutDefault = new LayoutTemplateCollection();
+            withoutDefault.Add(NewLayout("Specialist", LayoutType.Specialist, true));
+            var newDefaults = new LayoutTemplateCollection();
+            newDefaults.Add(NewLayout("Specialist", LayoutType.Specialist, false));
+            newDefaults.SetDefaultTemplate("Specialist");
+            withoutDefault.Migrate(newDefaults);
+            Assert.True(newDefaults.GetDefaultTemplate().Layouts[0].GetSubItem("Print").Visible);
         }
 
         // J49
