@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // Appointments with their types and statuses, and the waiting room (JOBS.md J28, J29, J31).
+    // Appointments with their types and statuses, and the waiting room.
     [Collection("Database")]
     public class ClinicAppointmentJobTests : IClassFixture<DatabaseFixture>
     {
@@ -47,7 +47,6 @@ namespace Talmevik.Core.Dal.Tests
             };
         }
 
-        // J28
         [Fact]
         public void SavedAppointmentShowsItsPatientTypeAndStatusAndFitsTheColumn()
         {
@@ -147,7 +146,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(At(15, 30).ToString("dd/MM/yy") + " 15:30: Yes", app.GetSMSMessageReplies());
         }
 
-        // J29
         [Fact]
         public void AppointmentTypesAndStatusesAreListedAndLookedUp()
         {
@@ -178,7 +176,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Contains(CoreCommon.Instance.AppointmentStatusList, s => s.ID == 3);
         }
 
-        // J31
         [Fact]
         public void VisitsArriveAreListedAndLeave()
         {

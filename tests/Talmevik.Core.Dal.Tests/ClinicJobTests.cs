@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // Reminders, recalls and their reason catalogue (JOBS.md J24, J25, J26).
+    // Reminders, recalls and their reason catalogue.
     [Collection("Database")]
     public class ClinicJobTests : IClassFixture<DatabaseFixture>
     {
@@ -46,7 +46,6 @@ namespace Talmevik.Core.Dal.Tests
             return location;
         }
 
-        // J24
         [Fact]
         public void RemindersAreCreatedUpdatedFoundAndMerged()
         {
@@ -193,7 +192,6 @@ namespace Talmevik.Core.Dal.Tests
             }
         }
 
-        // J25
         [Fact]
         public void RecallsAreCreatedAndListedByPatient()
         {
@@ -253,7 +251,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { "Ears", "Nose" }, controller.RecallList.Select(r => r.Result).OrderBy(r => r));
         }
 
-        // J26
         [Fact]
         public void ReasonCatalogueKeepsLiveReasonsApartByKind()
         {

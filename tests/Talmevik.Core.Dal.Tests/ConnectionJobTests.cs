@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // J1: one provider connection string becomes the EF connection strings of the four models.
+    // One provider connection string becomes the EF connection strings of the four models.
     public class ConnectionJobTests
     {
         [Fact]

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // The contact jobs (JOBS.md J2-J11): the signed-in user's session, the shared context, and
+    // The contact jobs: the signed-in user's session, the shared context, and
     // patients, doctors, staff, referrers and organisations saved and found through their controllers.
     [Collection("Database")]
     public class ContactJobTests : IClassFixture<DatabaseFixture>
@@ -55,7 +55,6 @@ namespace Talmevik.Core.Dal.Tests
             return Saved(new DoctorController(), "Dr", surName, fill);
         }
 
-        // J2
         [Fact]
         public void SignedInDoctorWorksUnderItsStaffProviderLetterHeadAndRights()
         {
@@ -106,7 +105,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.False(GlobalInfo.IsAllowPCEHR || GlobalInfo.IsAllowViewApplicationLayout || GlobalInfo.IsLimitedPatient);
         }
 
-        // J3
         [Fact]
         public void SharedContextsBindSaveAndRejectEntitiesOfBothModels()
         {
@@ -141,7 +139,6 @@ namespace Talmevik.Core.Dal.Tests
                 Assert.Equal(new[] { "Long", "Short" }, core.AppointmentTypes.Select(t => t.Description).OrderBy(d => d));
         }
 
-        // J4
         [Fact]
         public void PatientIsSavedWithItsPartsAndLosesThoseRemoved()
         {
@@ -208,7 +205,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(_database.User.UserGUID, loaded.DeletedGUID);
         }
 
-        // J5
         [Fact]
         public void DoctorIsSavedWithItsLocationsStampedAndLogged()
         {
@@ -251,7 +247,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.DoesNotContain("Triage", FreeTextController.Instance.GetFreeText(eFreeTextCode.DOC_SPECIALIST));
         }
 
-        // J6
         [Fact]
         public void ReferringDoctorAndOrganisationAreSavedAndLoaded()
         {
@@ -280,7 +275,7 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Null(new PatientController(org.ContactGUID).Contact);
         }
 
-        // J8: the numbers go to the doctor asked for, not to the signed-in one.
+        // The numbers go to the doctor asked for, not to the signed-in one.
         [Fact]
         public void ScriptAuthorityAndSAWCNumbersAreIssuedToTheDoctorAskedFor()
         {
@@ -301,7 +296,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(0, DoctorController.GetAuthority(unknown) + DoctorController.GetSAWCNo(unknown, false));
         }
 
-        // J9
         [Fact]
         public void HealthIdentifiersAreFoundOnOtherContactsOnly()
         {
@@ -337,7 +331,7 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(valid, hi.IsValid());
         }
 
-        // J10 (QuickPatientSearch by name and GetPatient are in StandInJobTests)
+        // QuickPatientSearch by name and GetPatient are in StandInJobTests.
         [Fact]
         public void PatientsAreLookedUpByEachOfTheirIds()
         {
@@ -364,7 +358,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(deceased.ContactGUID, common.QuickPatientSearch("yon", "", false, true).Single().ContactGUID);
         }
 
-        // J11
         [Fact]
         public void FamilyIsFoundByRelativeFileMedicareAndAddressThenLinkedBack()
         {

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // Pushes to the linking adapter and its reads (J46), patients exported to transfer.out (J47).
+    // Pushes to the linking adapter and its reads, patients exported to transfer.out.
     // The linking switches are the program's settings; each test sets them and Dispose turns them off.
     [Collection("Database")]
     public class LinkingJobTests : IClassFixture<DatabaseFixture>, IDisposable

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // SMS log and replies (J41), SMS and e-mail scheduling (J42, J43), SMS/e-mail templates (J44).
+    // SMS log and replies, SMS and e-mail scheduling, SMS/e-mail templates.
     [Collection("Database")]
     public class MessagingJobTests : IClassFixture<DatabaseFixture>
     {

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Talmevik.Core.Dal.Tests
 {
-    // Jobs that run on in-memory objects only (JOBS.md J27, J30, J38, J39, J49).
+    // Jobs that run on in-memory objects only.
     public class PureLogicJobTests
     {
         static Appointment NewTemplate(DateTime start)
@@ -16,7 +16,7 @@ namespace Talmevik.Core.Dal.Tests
             return new Appointment { StartTime = start, EndTime = start.AddMinutes(30), DoctorGUID = Guid.NewGuid() };
         }
 
-        // J27: 1 July 2024 is a Monday.
+        // 1 July 2024 is a Monday.
         [Fact]
         public void WeeklyRecurrenceBooksTheChosenWeekdays()
         {
@@ -94,7 +94,6 @@ namespace Talmevik.Core.Dal.Tests
             return new DateTime(2024, 7, 1, hour, 0, 0);
         }
 
-        // J30
         [Fact]
         public void WorkingScheduleKeepsOneBlockPerWeekday()
         {
@@ -129,7 +128,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(message, ex?.Message);
         }
 
-        // J38
         [Fact]
         public void PrintFormKeepsFontAndItemsInItsColumns()
         {
@@ -161,7 +159,6 @@ namespace Talmevik.Core.Dal.Tests
             return template;
         }
 
-        // J39
         [Fact]
         public void LayoutTemplateDecidesWhatTheScreensShow()
         {
@@ -207,7 +204,6 @@ namespace Talmevik.Core.Dal.Tests
             Assert.True(newDefaults.GetDefaultTemplate().Layouts[0].GetSubItem("Print").Visible);
         }
 
-        // J49
         [Fact]
         public void LookupListsFeedTheDropDowns()
         {
