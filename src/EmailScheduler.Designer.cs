@@ -451,7 +451,7 @@ namespace Talmevik.Core.Dal
                     {
                         System.IO.MemoryStream memStream = new System.IO.MemoryStream(SenderInfo);
                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binFormatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                        binFormatter.Binder = new SenderInfoBinder();
+                        binFormatter.Binder = new Talmevik.Common.Ultility.SingleAssemblyBinder(typeof(Talmevik.Common.Utility.EmailConfig).Assembly);
                         _senderParams = (Talmevik.Common.Utility.EmailConfig)binFormatter.Deserialize(memStream);
                     }
                     catch {}
@@ -473,20 +473,6 @@ namespace Talmevik.Core.Dal
             }
         }
         Talmevik.Common.Utility.EmailConfig _senderParams = null;
-
-        private sealed class SenderInfoBinder : SerializationBinder
-        {
-            public override Type BindToType(string assemblyName, string typeName)
-            {
-                System.Reflection.Assembly allowed = typeof(Talmevik.Common.Utility.EmailConfig).Assembly;
-                Type type = null;
-                if (new System.Reflection.AssemblyName(assemblyName).Name == allowed.GetName().Name)
-                    type = allowed.GetType(typeName, false);
-                if (type == null)
-                    throw new SerializationException("Unexpected type in sender info: " + typeName);
-                return type;
-            }
-        }
     
 
     }

@@ -1,5 +1,8 @@
+using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace Talmevik.Common.Ultility
@@ -13,7 +16,7 @@ namespace Talmevik.Common.Ultility
         {
             using (MemoryStream stream = new MemoryStream(data))
             {
-                return (Font)new BinaryFormatter().Deserialize(stream);
+                return (Font)new BinaryFormatter { Binder = new SingleAssemblyBinder(typeof(Font).Assembly) }.Deserialize(stream);
             }
         }
 
@@ -24,6 +27,30 @@ namespace Talmevik.Common.Ultility
                 new BinaryFormatter().Serialize(stream, font);
                 return stream.ToArray();
             }
+        }
+    }
+
+    /// <summary>
+    /// Lets a BinaryFormatter make types of one assembly only, so bytes read from a database
+    /// column can make no other type.
+    /// </summary>
+    public sealed class SingleAssemblyBinder : SerializationBinder
+    {
+        private readonly Assembly _allowed;
+
+        public SingleAssemblyBinder(Assembly allowed)
+        {
+            _allowed = allowed;
+        }
+
+        public override Type BindToType(string assemblyName, string typeName)
+        {
+            Type type = null;
+            if (new AssemblyName(assemblyName).Name == _allowed.GetName().Name)
+                type = _allowed.GetType(typeName, false);
+            if (type == null)
+                throw new SerializationException("Unexpected type: " + typeName);
+            return type;
         }
     }
 }
