@@ -271,7 +271,8 @@ namespace Talmevik.Core.Dal.Controllers
                 }
             }
 
-            // A patient with no MedicareCard would throw here.
+            // Every loaded patient has a MedicareCard; one without a number has a null Code,
+            // which matches none.
             MCResult = MCResult.Where(p => p.MedicareCard.Code == patient.MedicareCard.Code).ToList();
             foreach (var it in MCResult)
             {
