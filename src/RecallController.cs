@@ -124,8 +124,7 @@ namespace Talmevik.Core.Dal
                 // applied. All other types are loaded without filtering.
                 IQueryable<RecallObj> q = MyEFExtension.GetObjectList<RecallObj>(this).Where(r => (r.Patient != null)).AsQueryable();
                 q = ApplyFilter(q);
-                var b = q.OfType<TResult>().ToList();
-                return b;
+                return q.OfType<TResult>().ToList();
             }
             else
             {
