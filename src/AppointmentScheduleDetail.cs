@@ -10,7 +10,6 @@ using Talmevik.Core.Dal.DTO;
 using System.Data;
 using System.Data.Entity;
 using System.Data.Entity.Core.Objects;
-using System.Data.Entity.Core.Objects.DataClasses;
 namespace Talmevik.Core.Dal
 {
     /// <summary>
