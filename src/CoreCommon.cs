@@ -18,6 +18,7 @@ using Talmevik.Common.SMSNet;
 using Talmevik.DbLogger;
 using System.Net.Mail;
 using System.Net;
+using System.Configuration;
 using Talmevik.Common.Utility;
 using Talmevik.Security.Data.DAL;
 namespace Talmevik.Core.Dal {
@@ -1358,7 +1359,8 @@ namespace Talmevik.Core.Dal {
             msg.IsBodyHtml = true;
             msg.Body = temp;
             mailClient.Port = 587;
-            mailClient.Credentials = new NetworkCredential( "SMTP_USERNAME", "SMTP_PASSWORD" );
+            // The mail account is read from the host's settings, not kept in the code.
+            mailClient.Credentials = new NetworkCredential( ConfigurationManager.AppSettings["UsageReportSmtpUser"], ConfigurationManager.AppSettings["UsageReportSmtpPassword"] );
             mailClient.EnableSsl = true;
             // Sends synchronously; SMTP failures are thrown to the caller.
             mailClient.Send( msg );
