@@ -112,6 +112,9 @@ namespace Talmevik.Core.Dal.Bookmarks
                         value = this.Reminder.ApptDate.Value.ToString("HH:mm");
                     }
                     break;
+                case "Selected":
+                    value = this.Reminder.Select.ToString();
+                    break;
             }
             return value;
 

@@ -206,6 +206,8 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal("Dear Ms Citizen of Glebe, Dr John Watson (" + doctor.DefaultProvider + ") refers you to House, Greg 1234567B. Flu shot due 05/03/2025 09:30 with Dr John Watson; "
                 + "see Watson at 09:30 for 15 min. Harbour Clinic, Phone: 9999 1111, Fax 9999 2222[Normal]", letter);
             Assert.Equal("tester", bookmarks["Miscellaneous:Current User"]);
+            reminder.Select = true;
+            Assert.Equal("True", new ReminderBookmarks(reminder)["Selected"]);
             Assert.Equal("Main", reminder.LetterHead.Name);
         }
 
