@@ -135,9 +135,9 @@ namespace Talmevik.Core.Dal
             foreach (LayoutTemplate template in defaultLayoutCollection.Templates)
             {
                 LayoutTemplate userTemplate = this.GetTemplate(template.Name);
-                // A default template with no same-named user template passes null into
-                // LayoutTemplate.Migrate.
-                template.Migrate(userTemplate);
+                // A default template with no same-named user template keeps its defaults.
+                if (userTemplate != null)
+                    template.Migrate(userTemplate);
             }
             // Runs last, after items have been copied in, so parent links cover the migrated tree.
             defaultLayoutCollection.UpdateParentLayout();

@@ -187,6 +187,7 @@ namespace Talmevik.Core.Dal.Tests
             var defaults = new LayoutTemplateCollection();
             defaults.Add(NewLayout("Specialist", LayoutType.Specialist, true));
             defaults.Templates[0].Layouts[0].Add(new LayoutItem { Key = "Export", Caption = "Export", Visible = true });
+            defaults.Add(NewLayout("Allied", LayoutType.AlliedHealths, true));
 
             user.Migrate(defaults);
 
@@ -194,6 +195,7 @@ namespace Talmevik.Core.Dal.Tests
             Assert.Equal(new[] { "Print", "Export" }, file.SubLayoutItems.Select(i => i.Key));
             Assert.False(file.GetSubItem("Print").Visible);
             Assert.Same(file, file.GetSubItem("Export").ParentLayout);
+            Assert.True(defaults.GetTemplate("Allied").Layouts[0].GetSubItem("Print").Visible);
 
             var withoutDefault = new LayoutTemplateCollection();
             withoutDefault.Add(NewLayout("Specialist", LayoutType.Specialist, true));
