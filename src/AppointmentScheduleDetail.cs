@@ -820,9 +820,10 @@ namespace Talmevik.Core.Dal
                 }
                 else if (toTime < plannerStartTime)
                 {
-                    // An end before work starts becomes the first slot of the day.
-                    Start = plannerStartTime;
+                    // An end before work starts becomes the first slot of the day. End is
+                    // assigned first, since the new start lies at or after the old end.
                     End = plannerStartTime.AddMinutes(duration);
+                    Start = plannerStartTime;
                     return;
                 }
 
@@ -842,9 +843,10 @@ namespace Talmevik.Core.Dal
                     }
                 }
 
-                // Start is assigned before End. Once the entity is attached, each setter checks
-                // against the other's current value, so a move that jumps past the old end can
-                // throw.
+                // Once the entity is attached, each setter checks against the other's current
+                // value, so a start that reaches the old end waits until End has moved.
+                if (fromTime >= End)
+                    End = toTime;
                 Start = fromTime;
                 End = toTime;
             }

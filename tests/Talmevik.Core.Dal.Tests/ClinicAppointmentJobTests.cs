@@ -94,14 +94,20 @@ namespace Talmevik.Core.Dal.Tests
         [InlineData(16, 50, 17, 20, 16, 45, 17, 0)]
         [InlineData(17, 20, 17, 25, 16, 45, 17, 0)]
         [InlineData(10, 5, 10, 10, 10, 0, 10, 15)]
+        [InlineData(7, 10, 8, 0, 8, 0, 8, 15)]
         public void SuiteToOwnerSnapsIntoTheWorkingDay(int h1, int m1, int h2, int m2, int fh1, int fm1, int fh2, int fm2)
         {
             var app = NewAppointment(At(h1, m1), At(h2, m2), null, null, null);
             app.Owner = new Column();
+            var block = AppointmentScheduleDetail.CreateAppointmentScheduleDetail(Guid.NewGuid(), Guid.NewGuid(), At(h1, m1), At(h2, m2), 1, 0, false, Guid.NewGuid(), DateTime.Now);
+            new CoreContext().AppointmentScheduleDetails.Attach(block);
+            block.Owner = new Column();
 
             app.SuiteToOwner();
+            block.SuiteToOwner();
 
             Assert.Equal(new[] { At(fh1, fm1), At(fh2, fm2) }, new[] { app.Start, app.End });
+            Assert.Equal(new[] { At(fh1, fm1), At(fh2, fm2) }, new[] { block.Start, block.End });
         }
 
         [Fact]
